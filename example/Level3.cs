@@ -132,6 +132,9 @@ public class Level3
 			GameObject path = Make ("path " + n, null, Vector3.zero);
 			Make ("waypoint 1", path.transform, new Vector3 (x, 0, 60));
 			Make ("waypoint 2", path.transform, new Vector3 (x, 0, 20));
+			GameObject attackPath = Make ("attack path " + n, null, Vector3.zero);
+			Make ("waypoint 1", attackPath.transform, new Vector3 (x, 0, 20));
+			Make ("waypoint 2", attackPath.transform, new Vector3 (x, 0, 60));
 			GameObject stop = Make ("enemystop " + n, null, new Vector3 (x, 0, 28));
 			stop.tag = "enemystop";
 			stop.AddComponent<BoxCollider> ().isTrigger = true;
@@ -164,7 +167,7 @@ public class Level3
 			charterstop fight = enemy.AddComponent<charterstop> ();
 			fight.enabled = false;
 			fight.speed = 5;
-			fight.pathsGiven = path;
+			fight.pathsGiven = attackPath;
 			fight.tag = n;
 			distanceMeter meter = enemy.AddComponent<distanceMeter> ();
 			meter.player = Player;

@@ -1,0 +1,64 @@
+using UnityEngine;
+using Xunit;
+
+/// <summary>Jobs 11 and 9: enemies patrol, stop and fire when the player is near, and their fire drains the life bar.</summary>
+public class EnemyFightTests
+{
+	[Fact]
+	public void EnemiesPatrolEngageAndResume ()
+	{
+		Level3 level = Play.Level3 ();
+		GameObject enemy = level.Enemies [1];
+		float start = enemy.transform.position.z;
+		Play.Seconds (1);
+		Assert.True (enemy.transform.position.z < start - 4);
+		Assert.True (enemy.GetComponent<charterscript2> ().enabled);
+
+		Assert.True (Engine.StepUntil (() => enemy.GetComponent<charterstop> ().enabled, 500));
+		Assert.False (enemy.GetComponent<charterscript2> ().enabled);
+		Assert.True (Engine.StepUntil (() => enemy.GetComponent<gunparticles1> ().enabled, 500));
+		Assert.False (enemy.GetComponent<charterstop> ().enabled);
+		Assert.True (charterstop.lifeBarChecker);
+		Assert.True (enemy.GetComponent<AudioSource> ().enabled);
+		Transform body = enemy.transform.GetChild (5);
+		Assert.True (body.GetComponent<LookAtTarget> ().enabled);
+		Vector3 stopped = enemy.transform.position;
+		Play.Seconds (1);
+		Assert.Equal (stopped.z, enemy.transform.position.z);
+		Assert.True (body.forward.z < -0.99f);
+		Assert.NotNull (GameObject.FindWithTag ("chunks"));
+
+		level.Player.transform.position = new Vector3 (0, 0, -20);
+		Engine.Step (2);
+		Assert.True (enemy.GetComponent<charterscript2> ().enabled);
+		Assert.False (enemy.GetComponent<gunparticles1> ().enabled);
+		Assert.False (enemy.GetComponent<AudioSource> ().enabled);
+		Play.Seconds (1);
+		Assert.NotEqual (stopped.z, enemy.transform.position.z);
+		Assert.DoesNotContain (Engine.Log, l => l.StartsWith ("Error: "));
+	}
+
+	[Fact]
+	public void EnemyFireEmptiesTheLifeBarAndRefillRestoresIt ()
+	{
+		Level3 level = Play.Level3 ();
+		Transform lifeBar = level.Health.transform.GetChild (0);
+		lifeBar.GetComponent<bar> ().drainSpeed = 0.5f;
+		Assert.True (Engine.StepUntil (() => charterstop.lifeBarChecker, 1000));
+		Play.Seconds (1);
+		Assert.InRange (lifeBar.localScale.x, 0.3f, 0.7f);
+		Assert.False (bar.barstop);
+
+		Assert.True (Engine.StepUntil (() => bar.barstop, 100));
+		Assert.Equal (0, bar.zz.x);
+		Assert.True (Engine.StepUntil (() => level.Failed.activeSelf, 200));
+		Engine.Step ();
+		Assert.Equal (0, Time.timeScale);
+
+		level.Tap ("Button_refill", level.Failed);
+		Engine.Step ();
+		Assert.Equal (1, Time.timeScale);
+		Assert.Equal (1, lifeBar.localScale.x);
+		Assert.False (bar.barstop);
+	}
+}
