@@ -126,9 +126,8 @@ public class BulletHit : MonoBehaviour {
     {
         scoreUp += a;
         scoreCal.text = scoreUp.ToString();
-        // Adds the whole running total, not just a, to the saved "Score" on every call; two hits
-        // of 100 raise the stored value by 100, then by 200.
-        PlayerPrefs.SetInt("Score",(scoreUp+PlayerPrefs.GetInt("Score")));
+        // Only a is added to the saved "Score"; scoreUp is this level's running total.
+        PlayerPrefs.SetInt("Score",(a+PlayerPrefs.GetInt("Score")));
     }
 
     bool adsCheck1;

@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections;
 
 /// <summary>
 /// Scene-driven dialog and button handler; most branches split scenes into two groups, and the
@@ -373,6 +374,11 @@ public class GameDialogs : MonoBehaviour {
 		// Sets barstop to true even when controls are turned back on.
 		playerhealth.barstop = true;
 		
+	}
+	IEnumerator Delay()
+	{
+		yield return new WaitForSeconds(1);
+		Application.Quit();
 	}
 	public void Btn_Main() 
 	{

@@ -149,6 +149,7 @@ public class TimeController : MonoBehaviour
 		}
 		
 		
+		timeToCompleteLevel -= Time.deltaTime;
 		// isTimeOver lets the times-up dialog open only once. timeScale 0 then freezes the level.
 		if (timeToCompleteLevel <0  && isTimeOver == false)
 		{

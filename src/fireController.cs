@@ -1201,7 +1201,7 @@ public class fireController : MonoBehaviour {
 			col.gameObject.GetComponent<charterscript2>().enabled = false;
 			col.gameObject.GetComponent<charterstop>().enabled = false;
 			col.gameObject.GetComponent<gunparticles35>().enabled = false;
-			col.gameObject.GetComponent<AudioSource>().enabled = false;
+			col.gameObject.GetComponent<BoxCollider>().enabled = false;
 		   	col.gameObject.GetComponent<distanceMeter>().enabled = false;
 			playerhealth.Enemycounter += 1;
 			col.gameObject.GetComponent<AudioSource>().PlayOneShot(deadSound);

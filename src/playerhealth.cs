@@ -168,27 +168,27 @@ public class playerhealth : MonoBehaviour
 		}
 		if (Application.loadedLevel == 13 && Enemycounter >= 30) {
 			complete = true;
-			tm_enemy.text = "5";
+			tm_enemy.text = "30";
 			StartCoroutine ("lvlcomplete");
 		}
 		if (Application.loadedLevel == 14 && Enemycounter >= 30) {
 			complete = true;
-			tm_enemy.text = "5";
+			tm_enemy.text = "30";
 			StartCoroutine ("lvlcomplete");
 		}
 		if (Application.loadedLevel == 15 && Enemycounter >= 32) {
 			complete = true;
-			tm_enemy.text = "5";
+			tm_enemy.text = "32";
 			StartCoroutine ("lvlcomplete");
 		}
 		if (Application.loadedLevel == 16 && Enemycounter >= 33) {
 			complete = true;
-			tm_enemy.text = "5";
+			tm_enemy.text = "33";
 			StartCoroutine ("lvlcomplete");
 		}
 		if (Application.loadedLevel == 17 && Enemycounter >= 40) {
 			complete = true;
-			tm_enemy.text = "5";
+			tm_enemy.text = "40";
 			StartCoroutine ("lvlcomplete");
 		}
 
