@@ -1,0 +1,179 @@
+using System;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+/// <summary>Jobs 3, 5, 8 and 26 on the started level 3 of the example.</summary>
+public class LevelDialogTests
+{
+	static void NoErrors ()
+	{
+		Assert.DoesNotContain (Engine.Log, l => l.StartsWith ("Error: "));
+	}
+
+	/// <summary>Runs act on a started level 3, then taps the button of the dialog (or steps a frame);
+	/// the level loaded then, or -1 when none was.</summary>
+	static int Loads (Action<GameDialogs> act, string button = null, Func<Level3, GameObject> dialog = null)
+	{
+		Level3 level = Play.Level3 ();
+		act (level.Camera.GetComponent<GameDialogs> ());
+		if (button != null)
+			level.Tap (button, dialog (level));
+		else
+			Engine.Step ();
+		NoErrors ();
+		return level.Camera ? -1 : Application.loadedLevel;
+	}
+
+	[Fact]
+	public void DialogsAndTheirButtons ()
+	{
+		Level3 level = Play.Level3 ();
+		GameDialogs dialogs = level.Camera.GetComponent<GameDialogs> ();
+		PlayerPrefs.SetInt ("myCash", 50);
+		dialogs.Dia_Success ();
+		Assert.True (level.Success.activeSelf && level.AllBG.activeSelf);
+		Assert.False (level.Player.activeSelf);
+		Assert.Equal (150, PlayerPrefs.GetInt ("myCash"));
+		Assert.Equal (2, PlayerPrefs.GetInt ("LevelOpen"));
+
+		dialogs.Dia_Paused (true);
+		Assert.True (level.Paused.activeSelf);
+		Assert.Equal (0, Time.timeScale);
+		level.Tap ("Button_resume", level.Paused);
+		Assert.False (level.Paused.activeSelf);
+		Assert.True (level.Player.activeSelf && LevelStart.playbuttoncheck);
+		Assert.True (level.Sniper.GetComponentInChildren<RadarSystem> ().enabled);
+		Assert.Equal (1, Time.timeScale);
+		Assert.Equal (1, AudioListener.volume);
+
+		dialogs.Dia_Paused (true);
+		dialogs.Btn_Resume ();
+		Assert.False (level.Paused.activeSelf);
+		Assert.Equal (1, Time.timeScale);
+
+		dialogs.Dia_Failed ();
+		Assert.True (level.Failed.activeSelf);
+		bar.zz = Vector3.zero;
+		Time.timeScale = 0;
+		level.Tap ("Button_refill", level.Failed);
+		Assert.Equal (1, Time.timeScale);
+		Assert.Equal (1, bar.zz.x);
+		Assert.False (bar.barstop);
+
+		level.DiaExit.SetActive (true);
+		level.Tap ("Button_Exit", level.DiaExit);
+		Assert.False (level.DiaExit.activeSelf);
+		Assert.False (Engine.HasQuit);
+		Play.Seconds (1);
+		Assert.True (Engine.HasQuit);
+		NoErrors ();
+
+		Assert.Equal (4, Loads (d => d.Dia_Success (), "Button_next", l => l.Success));
+		Assert.Equal (3, Loads (d => d.Dia_Failed (), "Button_restart", l => l.Failed));
+		Assert.Equal (0, Loads (d => d.Dia_Paused (true), "Button_main", l => l.Paused));
+		Assert.Equal (0, Loads (d => d.Dia_GameOver (), "home", l => l.GameOver));
+		Assert.Equal (2, Loads (d => d.Btn_Next ()));
+		Assert.Equal (0, Loads (d => d.Btn_Main ()));
+		Assert.Equal (3, Loads (d => d.Btn_Restart ()));
+	}
+
+	[Fact]
+	public void GroupBDialogsToggleUiChildren40And41 ()
+	{
+		Level3 level = null;
+		Play.Fresh (n => {
+			level = new Level3 ();
+			level.Sniper.AddComponent<RadarSystem> ();
+			while (level.Ui.transform.childCount < 42) {
+				GameObject panel = new GameObject ("panel");
+				panel.transform.parent = level.Ui.transform;
+				panel.SetActive (false);
+			}
+		}, 6);
+		Engine.Step ();
+		level.Tap ("Button_play");
+		Engine.Step ();
+		GameObject child40 = level.Ui.transform.GetChild (40).gameObject, child41 = level.Ui.transform.GetChild (41).gameObject;
+		Assert.True (child40.activeSelf && child41.activeSelf);
+		level.Camera.GetComponent<GameDialogs> ().Dia_Paused (true);
+		Assert.False (child40.activeSelf || child41.activeSelf || level.Sniper.GetComponent<RadarSystem> ().enabled);
+		level.Tap ("Button_resume", level.Paused);
+		Assert.True (child40.activeSelf && child41.activeSelf && level.Sniper.GetComponent<RadarSystem> ().enabled);
+		Assert.True (level.Player.activeSelf);
+		Assert.Equal (1, Time.timeScale);
+		NoErrors ();
+	}
+
+	[Fact]
+	public void ClockCountsDownToTimesUpAndPauses ()
+	{
+		Level3 level = Play.Level3 ();
+		TimeController clock = level.Camera.GetComponent<TimeController> ();
+		Engine.Step ();
+		Assert.Equal ("249/250", level.TimeText.text);
+		Play.Seconds (2);
+		Assert.Equal ("247/250", level.TimeText.text);
+
+		clock.timeToCompleteLevel = 1;
+		Assert.True (Engine.StepUntil (() => level.TimesUp.activeSelf, 100));
+		Assert.Equal (0, Time.timeScale);
+		Assert.True (TimeController.isTimeOver);
+		NoErrors ();
+
+		level = Play.Level3 ();
+		level.Tap ("pause");
+		Assert.True (level.Paused.activeSelf && TimeController.isGamePaused);
+		Assert.Equal (0, Time.timeScale);
+	}
+
+	[Fact]
+	public void EmptyMagazineReloadsAndAnEmptyBarFailsTheLevel ()
+	{
+		Level3 level = Play.Level3 ();
+		Animation bolt = level.Player.transform.GetChild (0).GetChild (3).GetComponent<Animation> ();
+		Engine.Step ();
+		playerhealth.Magzine = 0;
+		Play.Seconds (0.5f);
+		Assert.True (bolt.IsPlaying ("Bolt"));
+		Assert.Equal ("0", level.BulletsText.text);
+		Play.Seconds (1);
+		Assert.Equal ("10", level.BulletsText.text);
+		Gun.Zooming = true;
+		playerhealth.Magzine = 0;
+		Play.Seconds (2.5f);
+		Assert.Equal (10, playerhealth.Magzine);
+		Assert.True (Gun.Zooming);
+		Gun.Zooming = false;
+
+		bar.barstop = true;
+		Assert.True (Engine.StepUntil (() => level.Failed.activeSelf, 200));
+		Assert.Contains (level.Player.GetComponent<playerhealth> ().deathsound, level.Player.GetComponent<AudioSource> ().oneShots);
+		Assert.False (level.BulletsText.gameObject.activeSelf || level.Sniper.activeSelf);
+		Assert.Equal (0, Time.timeScale);
+		// The camera's follow script, which takes SetTar2, is not among the game's scripts here.
+		Assert.DoesNotContain (Engine.Log, l => l.StartsWith ("Error: ") && !l.Contains ("SetTar2"));
+	}
+
+	[Fact]
+	public void AdsAreRequestedAndShown ()
+	{
+		int requests = GoogleMobileAdsDemoScript.requests, cached = ChartboostSDK.Chartboost.cached.Count;
+		int shown = ChartboostSDK.Chartboost.shown.Count;
+		Level3 level = Play.Level3 ();
+		Engine.Step ();
+		Assert.Equal (requests + 1, GoogleMobileAdsDemoScript.requests);
+		Assert.Equal (cached + 1, ChartboostSDK.Chartboost.cached.Count);
+		level.Tap ("pause");
+		Assert.Equal (shown + 1, ChartboostSDK.Chartboost.shown.Count);
+
+		GameDialogs dialogs = level.Camera.GetComponent<GameDialogs> ();
+		foreach (Action show in new Action[] { dialogs.Dia_Success, dialogs.Dia_Failed, dialogs.Dia_TimesUp, dialogs.Dia_GameOver }) {
+			int shows = GoogleMobileAdsDemoScript.shows;
+			show ();
+			Assert.Equal (shows + 1, GoogleMobileAdsDemoScript.shows);
+		}
+		Assert.False (level.Buttons ["pause"].activeSelf);
+		NoErrors ();
+	}
+}
