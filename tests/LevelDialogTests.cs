@@ -156,6 +156,24 @@ public class LevelDialogTests
 	}
 
 	[Fact]
+	public void KillGoalPinsTheHudAndShowsSuccess ()
+	{
+		foreach (int[] goal in new[] { new[] { 13, 30 }, new[] { 16, 33 }, new[] { 17, 40 } }) {
+			Level3 level = null;
+			Play.Fresh (n => level = new Level3 (), goal [0]);
+			Engine.Step ();
+			level.Tap ("Button_play");
+			Engine.Step (2);
+			playerhealth.Enemycounter = goal [1] + 1;
+			Engine.Step ();
+			Assert.Equal (goal [1].ToString (), level.KillsText.text);
+			Assert.True (Engine.StepUntil (() => level.Success.activeSelf, 300));
+			Assert.Equal (0, Time.timeScale);
+			NoErrors ();
+		}
+	}
+
+	[Fact]
 	public void AdsAreRequestedAndShown ()
 	{
 		int requests = GoogleMobileAdsDemoScript.requests, cached = ChartboostSDK.Chartboost.cached.Count;
