@@ -82,6 +82,7 @@ public class DetectEnemyNumTests
 	{
 		Build ("police");
 		bar2.playerHealth = true;
+		enemyDetector.aniController = false;
 		Assert.True (Engine.StepUntil (() => hero.GetComponent<Animation> ().IsPlaying ("kick"), 200));
 		Assert.True (enemyDetector.aniController);
 		Assert.False (bar2.playerHealth);

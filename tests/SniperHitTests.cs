@@ -30,6 +30,7 @@ public class SniperHitTests
 			dialogs.Player = new GameObject ("Player");
 			dialogs.sniper = sniper;
 			dialogs.Cam = cam.AddComponent<Camera> ();
+			cam.AddComponent<LevelStart> ();
 
 			enemy = Part ("enemy", null, "ene1", Vector3.zero);
 			enemy.AddComponent<Status> ();
