@@ -1,0 +1,178 @@
+using System.Linq;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+/// <summary>Scene pieces shared by this tests: the camera with the level dialogs.</summary>
+static class Scene6
+{
+	public static GameObject Make (string name, Vector3 position = default (Vector3), Transform parent = null)
+	{
+		GameObject go = new GameObject (name);
+		go.transform.parent = parent;
+		go.transform.position = position;
+		return go;
+	}
+
+	public static GameObject Box (string name, Vector3 position, string tag = "Untagged", bool trigger = false)
+	{
+		GameObject go = Make (name, position);
+		go.tag = tag;
+		go.AddComponent<BoxCollider> ().isTrigger = trigger;
+		return go;
+	}
+
+	/// <summary>The main camera with GameDialogs wired to hidden success and failed dialogs.</summary>
+	public static GameDialogs Dialogs ()
+	{
+		LevelStart.playbuttoncheck = false;
+		GameObject cam = Make ("Main Camera", new Vector3 (0, 100, 0));
+		cam.tag = "MainCamera";
+		GameDialogs d = cam.AddComponent<GameDialogs> ();
+		d.Cam = cam.AddComponent<Camera> ();
+		d.success = Make ("Dia_Success");
+		d.failed = Make ("Dia_Failed");
+		d.allBG = Make ("allBG");
+		d.Player = Make ("Player");
+		d.sniper = Make ("sniper");
+		Make ("radar", Vector3.zero, d.sniper.transform).AddComponent<RadarSystem> ();
+		d.success.SetActive (false);
+		d.failed.SetActive (false);
+		return d;
+	}
+
+	public static void NoErrors ()
+	{
+		Assert.DoesNotContain (Engine.Log, l => l.StartsWith ("Error: "));
+	}
+}
+
+/// <summary>The car camera's script: takes the "hit" message the car sends when the mission fails.</summary>
+class CarCameraHit : MonoBehaviour
+{
+	public Transform hitTarget;
+
+	void hit (Transform target)
+	{
+		hitTarget = target;
+	}
+}
+
+public class CarMissionTests
+{
+	GameDialogs dialogs;
+	GameObject car;
+	VehicleCollisionDetecter detecter;
+
+	/// <summary>Level 4 with the dialogs and the chosen car: three life markers, its parts and its controls.</summary>
+	void CarLevel ()
+	{
+		Play.Fresh (n => { }, 4);
+		dialogs = Scene6.Dialogs ();
+		playerhealth.Enemycounter = TimeController.enemyCounter = 0;
+		Scene6.Box ("Paused", new Vector3 (0, 100, 5));
+		car = Scene6.Box ("car", Vector3.zero);
+		car.AddComponent<Rigidbody> ();
+		car.AddComponent<AudioSource> ().enabled = false;
+		car.AddComponent<RadarSystem> ();
+		car.AddComponent<carPicker> ();
+		for (int i = 0; i < 3; i++)
+			Scene6.Make ("car part " + i, Vector3.zero, car.transform).SetActive (i == 0);
+		detecter = car.AddComponent<VehicleCollisionDetecter> ();
+		detecter.playerLife = new[] { Scene6.Make ("life 1"), Scene6.Make ("life 2"), Scene6.Make ("life 3") };
+		detecter.lifeCount = 3;
+		detecter.deathSound = new AudioClip ();
+		foreach (string name in new[] { "carcamera", "carControlls", "cartitlecontrolbutton", "btn_Car", "carDes" })
+			typeof (VehicleCollisionDetecter).GetField (name).SetValue (detecter, Scene6.Make (name));
+		foreach (string name in new[] { "gas", "back", "left", "right", "handBrake" }) {
+			GameObject button = Scene6.Make (name);
+			button.AddComponent<Image> ();
+			typeof (VehicleCollisionDetecter).GetField (name).SetValue (detecter, button);
+		}
+	}
+
+	void DriveTo (Vector3 position)
+	{
+		car.transform.position = position;
+		Engine.Step ();
+	}
+
+	[Fact]
+	public void CrashesCostLifeMarkersThenTheLevelFails ()
+	{
+		CarLevel ();
+		CarCameraHit camHit = dialogs.gameObject.AddComponent<CarCameraHit> ();
+		GameObject wall = Scene6.Box ("wall", new Vector3 (-20, 0, 0));
+		Engine.Step ();
+		int vibrations = Handheld.vibrations;
+
+		DriveTo (wall.transform.position);
+		Assert.Equal (vibrations + 1, Handheld.vibrations);
+		Assert.False (detecter.playerLife [2].activeSelf);
+		Assert.True (detecter.playerLife [1].activeSelf);
+		Assert.True (car.transform.GetChild (1).gameObject.activeSelf);
+		DriveTo (Vector3.zero);
+		DriveTo (wall.transform.position);
+		Assert.False (detecter.playerLife [1].activeSelf);
+		DriveTo (Vector3.zero);
+		DriveTo (wall.transform.position);
+		Assert.False (detecter.playerLife [0].activeSelf);
+		Assert.True (car.transform.GetChild (2).gameObject.activeSelf);
+		Assert.False (GameObject.Find ("Paused").GetComponent<BoxCollider> ().enabled);
+
+		Play.Seconds (10);
+		Assert.False (dialogs.failed.activeSelf);
+		Play.Seconds (0.1f);
+		Assert.True (dialogs.failed.activeSelf);
+		Assert.Equal (0, Time.timeScale);
+		Assert.Equal (car.transform.GetChild (0), camHit.hitTarget);
+		Assert.True (car.GetComponent<Rigidbody> ().isKinematic);
+		Assert.Equal (vibrations + 3, Handheld.vibrations);
+		Scene6.NoErrors ();
+	}
+
+	[Fact]
+	public void PedestriansCountTrafficComesBackGarageSucceeds ()
+	{
+		CarLevel ();
+		GameObject walker = Scene6.Box ("walker", new Vector3 (0, 0, 10), "Enemy");
+		Scene6.Make ("walker body", Vector3.zero, walker.transform);
+		walker.AddComponent<Animation> ();
+		walker.AddComponent<charterscript2> ().enabled = false;
+		GameObject traffic = Scene6.Make ("traffic", new Vector3 (20, 0, 0));
+		GameObject path = Scene6.Make ("traffic path");
+		Scene6.Make ("waypoint 1", new Vector3 (20, 0, 0), path.transform);
+		Scene6.Make ("waypoint 2", new Vector3 (20, 0, 50), path.transform);
+		charterscript2 drive = traffic.AddComponent<charterscript2> ();
+		drive.pathsGiven = path;
+		drive.tag = 1;
+		Scene6.Box ("traffic body", new Vector3 (20, 0, 0), "car").transform.parent = traffic.transform;
+		detecter.traficCars = new[] { traffic };
+		GameObject garage = Scene6.Box ("garage", new Vector3 (0, 0, -20), "garageDes", true);
+		Engine.Step ();
+		int vibrations = Handheld.vibrations;
+
+		DriveTo (walker.transform.position);
+		Assert.Equal (1, playerhealth.Enemycounter);
+		Assert.Equal (1, TimeController.enemyCounter);
+		Assert.Equal ("Done", walker.tag);
+		Assert.False (walker.transform.GetChild (0).gameObject.activeSelf);
+		Assert.False (walker.GetComponent<BoxCollider> ().enabled);
+		Assert.Equal ("death", walker.GetComponent<Animation> ().current);
+		Assert.Single (car.GetComponent<AudioSource> ().oneShots);
+		Assert.Equal (vibrations, Handheld.vibrations);
+		Assert.True (detecter.playerLife [2].activeSelf);
+
+		DriveTo (traffic.transform.position);
+		Assert.False (drive.enabled);
+		Play.Seconds (3);
+		Assert.True (drive.enabled);
+
+		DriveTo (garage.transform.position);
+		Assert.False (detecter.carDes.activeSelf);
+		Assert.True (car.GetComponent<Rigidbody> ().isKinematic);
+		Play.Seconds (1);
+		Assert.True (dialogs.success.activeSelf);
+		Scene6.NoErrors ();
+	}
+}
