@@ -1,0 +1,96 @@
+using UnityEngine;
+using Xunit;
+
+public class FirstKillTests
+{
+	/// <summary>An enemy patrolling its path, with its stop-and-fire walker switched off.</summary>
+	static GameObject Enemy (string name, float x)
+	{
+		GameObject path = Scene6.Make (name + " path");
+		Scene6.Make ("waypoint 1", new Vector3 (x, 0, 0), path.transform);
+		Scene6.Make ("waypoint 2", new Vector3 (x, 0, 30), path.transform);
+		GameObject enemy = Scene6.Make (name, new Vector3 (x, 0, 0));
+		enemy.AddComponent<Animation> ().Play ("walk");
+		charterscript2 walk = enemy.AddComponent<charterscript2> ();
+		walk.speed = 1;
+		walk.pathsGiven = path;
+		charterstop stop = enemy.AddComponent<charterstop> ();
+		stop.pathsGiven = path;
+		stop.enabled = false;
+		return enemy;
+	}
+
+	[Fact]
+	public void OnTheFirstKillLevel8EnemiesStopAndRun ()
+	{
+		Play.Fresh (n => { }, 8);
+		playerhealth.Enemycounter = 0;
+		EnemyRunLevel8 run = Scene6.Make ("enemies").AddComponent<EnemyRunLevel8> ();
+		run.ene1 = Enemy ("ene1", 0);
+		run.ene2 = Enemy ("ene2", 10);
+		Engine.Step (5);
+		Assert.Equal ("walk", run.ene1.GetComponent<Animation> ().current);
+
+		playerhealth.Enemycounter = 1;
+		Engine.Step ();
+		foreach (GameObject enemy in new[] { run.ene1, run.ene2 }) {
+			Assert.False (enemy.GetComponent<charterscript2> ().enabled);
+			Assert.True (enemy.GetComponent<charterstop> ().enabled);
+			Assert.Equal ("run", enemy.GetComponent<Animation> ().current);
+		}
+		Scene6.NoErrors ();
+	}
+
+	[Fact]
+	public void AKillOutOfOrderFailsTheLevel ()
+	{
+		Play.Fresh (n => { }, 3);
+		GameDialogs dialogs = Scene6.Dialogs ();
+		playerhealth.Enemycounter = 0;
+		GameObject ui = Scene6.Make ("ui");
+		ui.tag = "ui";
+		for (int i = 0; i < 36; i++)
+			Scene6.Make ("ui " + i, Vector3.zero, ui.transform);
+		Scene6.Make ("hud", Vector3.zero, ui.transform.GetChild (35));
+		SequenceController order = Scene6.Make ("order").AddComponent<SequenceController> ();
+		order.sniper = dialogs.sniper;
+		Engine.Step ();
+
+		SequenceController.newchk10 = true;
+		playerhealth.Enemycounter = 1;
+		Play.Seconds (3.1f);
+		Assert.False (dialogs.failed.activeSelf);
+
+		playerhealth.Enemycounter = 2;
+		Play.Seconds (3.1f);
+		Assert.True (dialogs.failed.activeSelf);
+		Assert.False (ui.transform.GetChild (6).gameObject.activeSelf);
+		Assert.False (ui.transform.GetChild (35).GetChild (0).gameObject.activeSelf);
+		Assert.False (dialogs.sniper.activeSelf);
+		Assert.Equal (0, Time.timeScale);
+		Scene6.NoErrors ();
+	}
+
+	[Fact]
+	public void MarkedTargetIsRemovedOnceItsEnemyIsHit ()
+	{
+		Play.Fresh (n => { }, 3);
+		Hit_Body.ene1 = Hit_Body.ene2 = false;
+		GameObject player = Scene6.Make ("Player", new Vector3 (0, 0, 10));
+		player.tag = "Player";
+		GameObject marker = Scene6.Make ("marker");
+		marker.AddComponent<s> ();
+		GameObject t1 = Scene6.Make ("t1 mark"), t2 = Scene6.Make ("t2 mark");
+		t1.tag = "t1";
+		t2.tag = "t2";
+		Engine.Step (2);
+		Assert.True (t1);
+
+		Hit_Body.ene1 = true;
+		Engine.Step (2);
+		Assert.False (t1);
+		Assert.True (t2);
+		Assert.Equal (new Vector3 (0, 0, 10).ToString (), (marker.transform.forward * 10).ToString ());
+		Scene6.NoErrors ();
+	}
+}
