@@ -1,0 +1,92 @@
+using UnityEngine;
+using Xunit;
+
+public class WalkerTests
+{
+	static GameObject Path (string name, Vector3 from, Vector3 to)
+	{
+		GameObject path = Scene6.Make (name);
+		Scene6.Make ("waypoint 1", from, path.transform);
+		Scene6.Make ("waypoint 2", to, path.transform);
+		return path;
+	}
+
+	[Fact]
+	public void ZombieAtTheGirlAttacksOnceAndTheGirlDies ()
+	{
+		Play.Fresh (n => { }, 3);
+		GameObject girl = Scene6.Box ("stopGirl", new Vector3 (0, 0, 10));
+		girl.AddComponent<Animation> ();
+		GameObject zombie = Scene6.Make ("zombie");
+		zombie.AddComponent<Animation> ();
+		charterscript4 walk = zombie.AddComponent<charterscript4> ();
+		walk.speed = 5;
+		walk.pathsGiven = Path ("path", Vector3.zero, new Vector3 (0, 0, 20));
+		walk.comondogirl = girl;
+		walk.btns = Scene6.Make ("buttons");
+		walk.btns.SetActive (false);
+
+		Assert.True (Engine.StepUntil (() => zombie.GetComponent<Animation> ().IsPlaying ("attack"), 500));
+		Vector3 stopped = zombie.transform.position;
+		Play.Seconds (1);
+		Assert.Equal ("idle", zombie.GetComponent<Animation> ().current);
+		Assert.Equal ("death", girl.GetComponent<Animation> ().current);
+		Assert.Equal (stopped, zombie.transform.position);
+		Assert.False (walk.btns.activeSelf);
+		Play.Seconds (2);
+		Assert.True (walk.btns.activeSelf);
+		Assert.Equal ("idle", zombie.GetComponent<Animation> ().current);
+		Assert.Single (Engine.Log.FindAll (l => l == "ok2"));
+		Scene6.NoErrors ();
+	}
+
+	[Fact]
+	public void DancerAtP1DancesThreeSecondsThenShowsP2 ()
+	{
+		Play.Fresh (n => { }, 3);
+		GameObject p1 = Scene6.Box ("P1", new Vector3 (0, 0, 5));
+		GameObject p2 = Scene6.Box ("P2", new Vector3 (0, 0, 15));
+		p2.SetActive (false);
+		GameObject dancer = Scene6.Box ("dancer", Vector3.zero);
+		dancer.AddComponent<Rigidbody> ();
+		dancer.AddComponent<Animation> ().Play ("walk3");
+		charterscript2 walk = dancer.AddComponent<charterscript2> ();
+		walk.speed = 5;
+		walk.pathsGiven = Path ("path", Vector3.zero, new Vector3 (0, 0, 30));
+		DanceWalk dance = dancer.AddComponent<DanceWalk> ();
+		dance.p1 = p1;
+		dance.p2 = p2;
+
+		Assert.True (Engine.StepUntil (() => !p1.activeSelf, 500));
+		Assert.False (walk.enabled);
+		Assert.Equal ("dancerun", dancer.GetComponent<Animation> ().current);
+		Play.Seconds (2.9f);
+		Assert.False (p2.activeSelf);
+		Play.Seconds (0.1f);
+		Assert.True (p2.activeSelf);
+		Assert.True (walk.enabled);
+		Assert.Equal ("walk3", dancer.GetComponent<Animation> ().current);
+		Scene6.NoErrors ();
+	}
+
+	[Fact]
+	public void FollowerClosesInAndTurnsThePlayerToIt ()
+	{
+		Play.Fresh (n => { }, 3);
+		GameObject player = Scene6.Make ("Player", new Vector3 (0, 0, 2));
+		LookAtTarget2 look = player.AddComponent<LookAtTarget2> ();
+		look.enabled = false;
+		followPlayer follow = Scene6.Make ("follower", new Vector3 (0, 0, -2)).AddComponent<followPlayer> ();
+		follow.player = player;
+		follow.tag = 5;
+
+		Engine.Step (10);
+		Assert.Equal (new Vector3 (0, 0, -1.5f).ToString (), follow.transform.position.ToString ());
+		Assert.False (look.enabled);
+		Engine.Step (50);
+		Assert.True (look.enabled);
+		Assert.Equal (follow.transform, look.target);
+		Assert.True (player.transform.forward.z < -0.99f);
+		Scene6.NoErrors ();
+	}
+}
