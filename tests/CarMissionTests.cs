@@ -1,10 +1,9 @@
-using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Scene pieces shared by this tests: the camera with the level dialogs.</summary>
-static class Scene6
+/// <summary>The smallest scenes of the car, grenade, walker and helicopter tests: objects, boxes, paths and the dialogs.</summary>
+static class SmallScene
 {
 	public static GameObject Make (string name, Vector3 position = default (Vector3), Transform parent = null)
 	{
@@ -12,6 +11,15 @@ static class Scene6
 		go.transform.parent = parent;
 		go.transform.position = position;
 		return go;
+	}
+
+	/// <summary>A path of two waypoints along +z, as charterscript2 and its kin walk them.</summary>
+	public static GameObject Path (Vector3 from, float length)
+	{
+		GameObject path = Make ("path");
+		Make ("waypoint 1", from, path.transform);
+		Make ("waypoint 2", from + new Vector3 (0, 0, length), path.transform);
+		return path;
 	}
 
 	public static GameObject Box (string name, Vector3 position, string tag = "Untagged", bool trigger = false)
@@ -68,24 +76,24 @@ public class CarMissionTests
 	void CarLevel ()
 	{
 		Play.Fresh (n => { }, 4);
-		dialogs = Scene6.Dialogs ();
+		dialogs = SmallScene.Dialogs ();
 		playerhealth.Enemycounter = TimeController.enemyCounter = 0;
-		Scene6.Box ("Paused", new Vector3 (0, 100, 5));
-		car = Scene6.Box ("car", Vector3.zero);
+		SmallScene.Box ("Paused", new Vector3 (0, 100, 5));
+		car = SmallScene.Box ("car", Vector3.zero);
 		car.AddComponent<Rigidbody> ();
 		car.AddComponent<AudioSource> ().enabled = false;
 		car.AddComponent<RadarSystem> ();
 		car.AddComponent<carPicker> ();
 		for (int i = 0; i < 3; i++)
-			Scene6.Make ("car part " + i, Vector3.zero, car.transform).SetActive (i == 0);
+			SmallScene.Make ("car part " + i, Vector3.zero, car.transform).SetActive (i == 0);
 		detecter = car.AddComponent<VehicleCollisionDetecter> ();
-		detecter.playerLife = new[] { Scene6.Make ("life 1"), Scene6.Make ("life 2"), Scene6.Make ("life 3") };
+		detecter.playerLife = new[] { SmallScene.Make ("life 1"), SmallScene.Make ("life 2"), SmallScene.Make ("life 3") };
 		detecter.lifeCount = 3;
 		detecter.deathSound = new AudioClip ();
 		foreach (string name in new[] { "carcamera", "carControlls", "cartitlecontrolbutton", "btn_Car", "carDes" })
-			typeof (VehicleCollisionDetecter).GetField (name).SetValue (detecter, Scene6.Make (name));
+			typeof (VehicleCollisionDetecter).GetField (name).SetValue (detecter, SmallScene.Make (name));
 		foreach (string name in new[] { "gas", "back", "left", "right", "handBrake" }) {
-			GameObject button = Scene6.Make (name);
+			GameObject button = SmallScene.Make (name);
 			button.AddComponent<Image> ();
 			typeof (VehicleCollisionDetecter).GetField (name).SetValue (detecter, button);
 		}
@@ -102,7 +110,7 @@ public class CarMissionTests
 	{
 		CarLevel ();
 		CarCameraHit camHit = dialogs.gameObject.AddComponent<CarCameraHit> ();
-		GameObject wall = Scene6.Box ("wall", new Vector3 (-20, 0, 0));
+		GameObject wall = SmallScene.Box ("wall", new Vector3 (-20, 0, 0));
 		Engine.Step ();
 		int vibrations = Handheld.vibrations;
 
@@ -128,27 +136,24 @@ public class CarMissionTests
 		Assert.Equal (car.transform.GetChild (0), camHit.hitTarget);
 		Assert.True (car.GetComponent<Rigidbody> ().isKinematic);
 		Assert.Equal (vibrations + 3, Handheld.vibrations);
-		Scene6.NoErrors ();
+		SmallScene.NoErrors ();
 	}
 
 	[Fact]
 	public void PedestriansCountTrafficComesBackGarageSucceeds ()
 	{
 		CarLevel ();
-		GameObject walker = Scene6.Box ("walker", new Vector3 (0, 0, 10), "Enemy");
-		Scene6.Make ("walker body", Vector3.zero, walker.transform);
+		GameObject walker = SmallScene.Box ("walker", new Vector3 (0, 0, 10), "Enemy");
+		SmallScene.Make ("walker body", Vector3.zero, walker.transform);
 		walker.AddComponent<Animation> ();
 		walker.AddComponent<charterscript2> ().enabled = false;
-		GameObject traffic = Scene6.Make ("traffic", new Vector3 (20, 0, 0));
-		GameObject path = Scene6.Make ("traffic path");
-		Scene6.Make ("waypoint 1", new Vector3 (20, 0, 0), path.transform);
-		Scene6.Make ("waypoint 2", new Vector3 (20, 0, 50), path.transform);
+		GameObject traffic = SmallScene.Make ("traffic", new Vector3 (20, 0, 0));
 		charterscript2 drive = traffic.AddComponent<charterscript2> ();
-		drive.pathsGiven = path;
+		drive.pathsGiven = SmallScene.Path (traffic.transform.position, 50);
 		drive.tag = 1;
-		Scene6.Box ("traffic body", new Vector3 (20, 0, 0), "car").transform.parent = traffic.transform;
+		SmallScene.Box ("traffic body", new Vector3 (20, 0, 0), "car").transform.parent = traffic.transform;
 		detecter.traficCars = new[] { traffic };
-		GameObject garage = Scene6.Box ("garage", new Vector3 (0, 0, -20), "garageDes", true);
+		GameObject garage = SmallScene.Box ("garage", new Vector3 (0, 0, -20), "garageDes", true);
 		Engine.Step ();
 		int vibrations = Handheld.vibrations;
 
@@ -173,6 +178,28 @@ public class CarMissionTests
 		Assert.True (car.GetComponent<Rigidbody> ().isKinematic);
 		Play.Seconds (1);
 		Assert.True (dialogs.success.activeSelf);
-		Scene6.NoErrors ();
+		SmallScene.NoErrors ();
+	}
+
+	[Fact]
+	public void HittingTheHeliGraysItStopsItsFansAndFails ()
+	{
+		CarLevel ();
+		dialogs.gameObject.AddComponent<CarCameraHit> ();
+		SmallScene.Make ("polySurface786").AddComponent<MeshRenderer> ();
+		heliBigFanRotate big = SmallScene.Make ("polySurface342").AddComponent<heliBigFanRotate> ();
+		heliSmallFanRotate small = SmallScene.Make ("polySurface785").AddComponent<heliSmallFanRotate> ();
+		detecter.grayMaterial = new Material ();
+		GameObject heli = SmallScene.Box ("heli", new Vector3 (-20, 0, 0), "heli");
+		Engine.Step ();
+		DriveTo (heli.transform.position);
+		Assert.False (big.enabled);
+		Assert.False (small.enabled);
+		Assert.False (car.GetComponent<RadarSystem> ().enabled);
+		Assert.Equal (detecter.grayMaterial, GameObject.Find ("polySurface786").GetComponent<Renderer> ().material);
+		Assert.True (car.transform.GetChild (2).gameObject.activeSelf);
+		Play.Seconds (10.1f);
+		Assert.True (dialogs.failed.activeSelf);
+		SmallScene.NoErrors ();
 	}
 }

@@ -6,10 +6,8 @@ public class FirstKillTests
 	/// <summary>An enemy patrolling its path, with its stop-and-fire walker switched off.</summary>
 	static GameObject Enemy (string name, float x)
 	{
-		GameObject path = Scene6.Make (name + " path");
-		Scene6.Make ("waypoint 1", new Vector3 (x, 0, 0), path.transform);
-		Scene6.Make ("waypoint 2", new Vector3 (x, 0, 30), path.transform);
-		GameObject enemy = Scene6.Make (name, new Vector3 (x, 0, 0));
+		GameObject path = SmallScene.Path (new Vector3 (x, 0, 0), 30);
+		GameObject enemy = SmallScene.Make (name, new Vector3 (x, 0, 0));
 		enemy.AddComponent<Animation> ().Play ("walk");
 		charterscript2 walk = enemy.AddComponent<charterscript2> ();
 		walk.speed = 1;
@@ -25,7 +23,7 @@ public class FirstKillTests
 	{
 		Play.Fresh (n => { }, 8);
 		playerhealth.Enemycounter = 0;
-		EnemyRunLevel8 run = Scene6.Make ("enemies").AddComponent<EnemyRunLevel8> ();
+		EnemyRunLevel8 run = SmallScene.Make ("enemies").AddComponent<EnemyRunLevel8> ();
 		run.ene1 = Enemy ("ene1", 0);
 		run.ene2 = Enemy ("ene2", 10);
 		Engine.Step (5);
@@ -38,21 +36,21 @@ public class FirstKillTests
 			Assert.True (enemy.GetComponent<charterstop> ().enabled);
 			Assert.Equal ("run", enemy.GetComponent<Animation> ().current);
 		}
-		Scene6.NoErrors ();
+		SmallScene.NoErrors ();
 	}
 
 	[Fact]
 	public void AKillOutOfOrderFailsTheLevel ()
 	{
 		Play.Fresh (n => { }, 3);
-		GameDialogs dialogs = Scene6.Dialogs ();
+		GameDialogs dialogs = SmallScene.Dialogs ();
 		playerhealth.Enemycounter = 0;
-		GameObject ui = Scene6.Make ("ui");
+		GameObject ui = SmallScene.Make ("ui");
 		ui.tag = "ui";
 		for (int i = 0; i < 36; i++)
-			Scene6.Make ("ui " + i, Vector3.zero, ui.transform);
-		Scene6.Make ("hud", Vector3.zero, ui.transform.GetChild (35));
-		SequenceController order = Scene6.Make ("order").AddComponent<SequenceController> ();
+			SmallScene.Make ("ui " + i, Vector3.zero, ui.transform);
+		SmallScene.Make ("hud", Vector3.zero, ui.transform.GetChild (35));
+		SequenceController order = SmallScene.Make ("order").AddComponent<SequenceController> ();
 		order.sniper = dialogs.sniper;
 		Engine.Step ();
 
@@ -68,7 +66,7 @@ public class FirstKillTests
 		Assert.False (ui.transform.GetChild (35).GetChild (0).gameObject.activeSelf);
 		Assert.False (dialogs.sniper.activeSelf);
 		Assert.Equal (0, Time.timeScale);
-		Scene6.NoErrors ();
+		SmallScene.NoErrors ();
 	}
 
 	[Fact]
@@ -76,11 +74,11 @@ public class FirstKillTests
 	{
 		Play.Fresh (n => { }, 3);
 		Hit_Body.ene1 = Hit_Body.ene2 = false;
-		GameObject player = Scene6.Make ("Player", new Vector3 (0, 0, 10));
+		GameObject player = SmallScene.Make ("Player", new Vector3 (0, 0, 10));
 		player.tag = "Player";
-		GameObject marker = Scene6.Make ("marker");
+		GameObject marker = SmallScene.Make ("marker");
 		marker.AddComponent<s> ();
-		GameObject t1 = Scene6.Make ("t1 mark"), t2 = Scene6.Make ("t2 mark");
+		GameObject t1 = SmallScene.Make ("t1 mark"), t2 = SmallScene.Make ("t2 mark");
 		t1.tag = "t1";
 		t2.tag = "t2";
 		Engine.Step (2);
@@ -91,6 +89,6 @@ public class FirstKillTests
 		Assert.False (t1);
 		Assert.True (t2);
 		Assert.Equal (new Vector3 (0, 0, 10).ToString (), (marker.transform.forward * 10).ToString ());
-		Scene6.NoErrors ();
+		SmallScene.NoErrors ();
 	}
 }

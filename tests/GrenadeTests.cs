@@ -14,23 +14,20 @@ public class GrenadeTests
 		blast.chunks = chunks;
 		blast.blast = new AudioClip ();
 
-		GameObject thrower = Scene6.Make ("thrower");
+		GameObject thrower = SmallScene.Make ("thrower");
 		thrower.AddComponent<excavatorselectionscript> ().vehicle = 2;
 		cuberorate grenades = thrower.AddComponent<cuberorate> ();
-		grenades.cube = Scene6.Make ("cube");
-		grenades.countgernade = Scene6.Make ("count").AddComponent<TextMesh> ();
+		grenades.cube = SmallScene.Make ("cube");
+		grenades.countgernade = SmallScene.Make ("count").AddComponent<TextMesh> ();
 		grenades.gernad = grenade;
 		grenades.gernade_Total_value = 1;
-		grenades.gernadepos1 = Scene6.Make ("pos 1", new Vector3 (10, 0, 0));
-		grenades.gernadepos2 = Scene6.Make ("pos 2", new Vector3 (20, 0, 0));
+		grenades.gernadepos1 = SmallScene.Make ("pos 1", new Vector3 (10, 0, 0));
+		grenades.gernadepos2 = SmallScene.Make ("pos 2", new Vector3 (20, 0, 0));
 
-		Scene6.Box ("ZoombieStop", new Vector3 (0, 0, 20));
-		GameObject path = Scene6.Make ("path");
-		Scene6.Make ("waypoint 1", new Vector3 (0, 0, 0), path.transform);
-		Scene6.Make ("waypoint 2", new Vector3 (0, 0, 30), path.transform);
-		GameObject zombie = Scene6.Make ("zombie");
+		SmallScene.Box ("ZoombieStop", new Vector3 (0, 0, 20));
+		GameObject zombie = SmallScene.Make ("zombie");
 		zombie.AddComponent<Animation> ();
-		zombie.AddComponent<charterscript5> ().pathsGiven = path;
+		zombie.AddComponent<charterscript5> ().pathsGiven = SmallScene.Path (Vector3.zero, 30);
 		Assert.True (Engine.StepUntil (() => zombie.GetComponent<Animation> ().IsPlaying ("attack"), 1000));
 		Assert.Equal ("1", grenades.countgernade.text);
 
@@ -53,6 +50,6 @@ public class GrenadeTests
 		Assert.Equal (1, charterscript5.gernatecount);
 		Play.Seconds (1);
 		Assert.False (thrown.activeSelf);
-		Scene6.NoErrors ();
+		SmallScene.NoErrors ();
 	}
 }

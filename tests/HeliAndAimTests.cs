@@ -7,17 +7,17 @@ public class HeliAndAimTests
 	public void HeliHittingTheCrashZoneOnLevel4FailsAndTheRotatorsTurn ()
 	{
 		Play.Fresh (n => { }, 4);
-		GameDialogs dialogs = Scene6.Dialogs ();
-		GameObject heli = Scene6.Make ("heli");
+		GameDialogs dialogs = SmallScene.Dialogs ();
+		GameObject heli = SmallScene.Make ("heli");
 		heli.AddComponent<CharacterController> ();
 		heliCrash crash = heli.AddComponent<heliCrash> ();
-		crash.fighter = Scene6.Make ("fighter");
-		Scene6.Box ("ground", new Vector3 (0, -10, 0), "crash");
-		Transform bigFan = Scene6.Make ("big fan").AddComponent<heliBigFanRotate> ().transform;
-		Transform smallFan = Scene6.Make ("small fan").AddComponent<heliSmallFanRotate> ().transform;
-		Transform tyre = Scene6.Make ("tyre").AddComponent<tyrerotate> ().transform;
-		Transform tyre1 = Scene6.Make ("tyre 1").AddComponent<tyrerotate1> ().transform;
-		slowrotate2 slow = Scene6.Make ("slow").AddComponent<slowrotate2> ();
+		crash.fighter = SmallScene.Make ("fighter");
+		SmallScene.Box ("ground", new Vector3 (0, -10, 0), "crash");
+		Transform bigFan = SmallScene.Make ("big fan").AddComponent<heliBigFanRotate> ().transform;
+		Transform smallFan = SmallScene.Make ("small fan").AddComponent<heliSmallFanRotate> ().transform;
+		Transform tyre = SmallScene.Make ("tyre").AddComponent<tyrerotate> ().transform;
+		Transform tyre1 = SmallScene.Make ("tyre 1").AddComponent<tyrerotate1> ().transform;
+		slowrotate2 slow = SmallScene.Make ("slow").AddComponent<slowrotate2> ();
 		slow.rotateSpeed = 500;
 
 		Engine.Step (3);
@@ -35,24 +35,24 @@ public class HeliAndAimTests
 		Play.Seconds (0.1f);
 		Assert.True (dialogs.failed.activeSelf);
 		Assert.Equal (0, Time.timeScale);
-		Scene6.NoErrors ();
+		SmallScene.NoErrors ();
 	}
 
 	[Fact]
 	public void AimRaySetsTheTargetPointPastBullets ()
 	{
 		Play.Fresh (n => { }, 3);
-		GameObject aim = Scene6.Make ("aim");
+		GameObject aim = SmallScene.Make ("aim");
 		aim.AddComponent<TargetDefiner> ();
-		Scene6.Box ("wall", new Vector3 (0, 0, 10));
+		SmallScene.Box ("wall", new Vector3 (0, 0, 10));
 		Engine.Step ();
 		Assert.Equal (new Vector3 (0, 0, 9.5f).ToString (), destroyOnCollision.targetPoint.ToString ());
 
-		Scene6.Box ("bullet", new Vector3 (0, 0, 5), "Bullet");
+		SmallScene.Box ("bullet", new Vector3 (0, 0, 5), "Bullet");
 		aim.transform.position = new Vector3 (0, 0.2f, 0);
 		Engine.Step ();
 		Assert.Equal (new Vector3 (0, 0, 9.5f).ToString (), destroyOnCollision.targetPoint.ToString ());
-		Scene6.NoErrors ();
+		SmallScene.NoErrors ();
 	}
 
 	[Fact]
@@ -62,11 +62,11 @@ public class HeliAndAimTests
 		GameObject bullet = Engine.Prefab ("enemy bullet");
 		bullet.tag = "Bullet";
 		bullet.AddComponent<Rigidbody> ();
-		GameObject gun = Scene6.Make ("enemy gun");
+		GameObject gun = SmallScene.Make ("enemy gun");
 		gun.transform.LookAt (new Vector3 (1, 0, 0));
 		EnemybulletShooter shooter = gun.AddComponent<EnemybulletShooter> ();
 		shooter.bullet = bullet.transform;
-		shooter.spawner = Scene6.Make ("muzzle", new Vector3 (1, 2, 3), gun.transform).transform;
+		shooter.spawner = SmallScene.Make ("muzzle", new Vector3 (1, 2, 3), gun.transform).transform;
 		Engine.Step ();
 
 		for (int i = 0; i < 6; i++) {
@@ -78,6 +78,6 @@ public class HeliAndAimTests
 		Assert.Equal (2, shots.Length);
 		Assert.Equal (100, shots [0].GetComponent<Rigidbody> ().velocity.x, 3);
 		Assert.Equal (new Vector3 (1, 2, 3).ToString (), shots [1].transform.position.ToString ());
-		Scene6.NoErrors ();
+		SmallScene.NoErrors ();
 	}
 }

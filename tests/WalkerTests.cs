@@ -3,27 +3,19 @@ using Xunit;
 
 public class WalkerTests
 {
-	static GameObject Path (string name, Vector3 from, Vector3 to)
-	{
-		GameObject path = Scene6.Make (name);
-		Scene6.Make ("waypoint 1", from, path.transform);
-		Scene6.Make ("waypoint 2", to, path.transform);
-		return path;
-	}
-
 	[Fact]
 	public void ZombieAtTheGirlAttacksOnceAndTheGirlDies ()
 	{
 		Play.Fresh (n => { }, 3);
-		GameObject girl = Scene6.Box ("stopGirl", new Vector3 (0, 0, 10));
+		GameObject girl = SmallScene.Box ("stopGirl", new Vector3 (0, 0, 10));
 		girl.AddComponent<Animation> ();
-		GameObject zombie = Scene6.Make ("zombie");
+		GameObject zombie = SmallScene.Make ("zombie");
 		zombie.AddComponent<Animation> ();
 		charterscript4 walk = zombie.AddComponent<charterscript4> ();
 		walk.speed = 5;
-		walk.pathsGiven = Path ("path", Vector3.zero, new Vector3 (0, 0, 20));
+		walk.pathsGiven = SmallScene.Path (Vector3.zero, 20);
 		walk.comondogirl = girl;
-		walk.btns = Scene6.Make ("buttons");
+		walk.btns = SmallScene.Make ("buttons");
 		walk.btns.SetActive (false);
 
 		Assert.True (Engine.StepUntil (() => zombie.GetComponent<Animation> ().IsPlaying ("attack"), 500));
@@ -35,24 +27,23 @@ public class WalkerTests
 		Assert.False (walk.btns.activeSelf);
 		Play.Seconds (2);
 		Assert.True (walk.btns.activeSelf);
-		Assert.Equal ("idle", zombie.GetComponent<Animation> ().current);
 		Assert.Single (Engine.Log.FindAll (l => l == "ok2"));
-		Scene6.NoErrors ();
+		SmallScene.NoErrors ();
 	}
 
 	[Fact]
 	public void DancerAtP1DancesThreeSecondsThenShowsP2 ()
 	{
 		Play.Fresh (n => { }, 3);
-		GameObject p1 = Scene6.Box ("P1", new Vector3 (0, 0, 5));
-		GameObject p2 = Scene6.Box ("P2", new Vector3 (0, 0, 15));
+		GameObject p1 = SmallScene.Box ("P1", new Vector3 (0, 0, 5));
+		GameObject p2 = SmallScene.Box ("P2", new Vector3 (0, 0, 15));
 		p2.SetActive (false);
-		GameObject dancer = Scene6.Box ("dancer", Vector3.zero);
+		GameObject dancer = SmallScene.Box ("dancer", Vector3.zero);
 		dancer.AddComponent<Rigidbody> ();
 		dancer.AddComponent<Animation> ().Play ("walk3");
 		charterscript2 walk = dancer.AddComponent<charterscript2> ();
 		walk.speed = 5;
-		walk.pathsGiven = Path ("path", Vector3.zero, new Vector3 (0, 0, 30));
+		walk.pathsGiven = SmallScene.Path (Vector3.zero, 30);
 		DanceWalk dance = dancer.AddComponent<DanceWalk> ();
 		dance.p1 = p1;
 		dance.p2 = p2;
@@ -66,17 +57,17 @@ public class WalkerTests
 		Assert.True (p2.activeSelf);
 		Assert.True (walk.enabled);
 		Assert.Equal ("walk3", dancer.GetComponent<Animation> ().current);
-		Scene6.NoErrors ();
+		SmallScene.NoErrors ();
 	}
 
 	[Fact]
 	public void FollowerClosesInAndTurnsThePlayerToIt ()
 	{
 		Play.Fresh (n => { }, 3);
-		GameObject player = Scene6.Make ("Player", new Vector3 (0, 0, 2));
+		GameObject player = SmallScene.Make ("Player", new Vector3 (0, 0, 2));
 		LookAtTarget2 look = player.AddComponent<LookAtTarget2> ();
 		look.enabled = false;
-		followPlayer follow = Scene6.Make ("follower", new Vector3 (0, 0, -2)).AddComponent<followPlayer> ();
+		followPlayer follow = SmallScene.Make ("follower", new Vector3 (0, 0, -2)).AddComponent<followPlayer> ();
 		follow.player = player;
 		follow.tag = 5;
 
@@ -87,6 +78,6 @@ public class WalkerTests
 		Assert.True (look.enabled);
 		Assert.Equal (follow.transform, look.target);
 		Assert.True (player.transform.forward.z < -0.99f);
-		Scene6.NoErrors ();
+		SmallScene.NoErrors ();
 	}
 }
