@@ -169,8 +169,9 @@ public class CarMissionTests
 		Assert.True (detecter.playerLife [2].activeSelf);
 
 		DriveTo (traffic.transform.position);
+		Play.Seconds (2.8f);
 		Assert.False (drive.enabled);
-		Play.Seconds (3);
+		Play.Seconds (0.2f);
 		Assert.True (drive.enabled);
 
 		DriveTo (garage.transform.position);
