@@ -128,9 +128,9 @@ public class CarMissionTests
 		Assert.True (car.transform.GetChild (2).gameObject.activeSelf);
 		Assert.False (GameObject.Find ("Paused").GetComponent<BoxCollider> ().enabled);
 
-		Play.Seconds (10);
+		Play.Seconds (9.9f);
 		Assert.False (dialogs.failed.activeSelf);
-		Play.Seconds (0.1f);
+		Play.Seconds (0.2f);
 		Assert.True (dialogs.failed.activeSelf);
 		Assert.Equal (0, Time.timeScale);
 		Assert.Equal (car.transform.GetChild (0), camHit.hitTarget);

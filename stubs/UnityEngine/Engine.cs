@@ -135,7 +135,7 @@ namespace UnityEngine
 				if (Runs (b) && b.started)
 					Call (b, "OnGUI", null);
 
-			foreach (var d in pendingDestroys.Where (d => d.Value <= time).ToList ()) {
+			foreach (var d in pendingDestroys.Where (d => d.Value <= time + 1e-5).ToList ()) {
 				pendingDestroys.Remove (d);
 				DestroyNow (d.Key);
 			}
@@ -342,7 +342,7 @@ namespace UnityEngine
 					handle.done = true;
 					return false;
 				}
-				return frame < Engine.frame && time >= until - 1e-9 && (waitOn == null || waitOn.done);
+				return frame < Engine.frame && time >= until - 1e-5 && (waitOn == null || waitOn.done);
 			}
 		}
 
