@@ -52,8 +52,8 @@ public class MissileTests
 	{
 		Level3 level = Play.Level3 ();
 		GameObject enemy = level.Enemies [1];
-		enemy.name = "Enemy 35";
-		enemy.AddComponent<gunparticles34> ().enabled = false;
+		enemy.name = "Enemy 36";
+		enemy.AddComponent<gunparticles35> ().enabled = false;
 		GameObject dog = level.Enemies [2];
 		dog.tag = "Dog";
 		dog.AddComponent<CharterScript1> ().enabled = false;
@@ -62,6 +62,8 @@ public class MissileTests
 		Assert.Equal (1, playerhealth.Enemycounter);
 		Assert.True (enemy.GetComponent<Animation> ().IsPlaying ("death"));
 		Assert.False (enemy.GetComponent<BoxCollider> ().enabled);
+		Fire (level, enemy);
+		Assert.Equal (1, playerhealth.Enemycounter);
 		Fire (level, dog);
 		Assert.True (DogController.deathcheck);
 		Assert.True (dog.GetComponent<Animation> ().IsPlaying ("death"));
