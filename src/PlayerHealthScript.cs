@@ -86,8 +86,19 @@ public class PlayerHealthScript : MonoBehaviour {
 	
 	public void HealthReduce ()
 	 {
-		
-		
+		// Each shot takes the next marker; two shots in one frame after the last would overrun it.
+		if (isGameOver)
+			return;
+		playerhealth[(int)playerHealthCounter].gameObject.SetActive(false);
+		playerHealthCounter++;
+		if (playerHealthCounter >= playerhealth.Length)
+		{
+			isGameOver = true;
+			isFailedGame = true;
+			dia_missionFailed.SetActive(true);
+			// Set last: the failed dialog's buttons in Update restore it before loading.
+			Time.timeScale = 0;
+		}
 	}
 	
 	

@@ -49,7 +49,7 @@ void Start ()
 static float distance=0;
 void Update()
     {
-		if(heroattack.enemykilled11==false)
+		if(heroattack.enemykilled10==false)
 {
 
 				Vector3 fwd = raycube.transform.TransformDirection(Vector3.forward*1);
