@@ -86,7 +86,8 @@ public class PlayerHealthScript : MonoBehaviour {
 	
 	public void HealthReduce ()
 	 {
-		// Each shot takes the next marker; two shots in one frame after the last would overrun it.
+		// Each shot takes the next marker. Two enemies can fire in the frame the last one goes, so
+		// a shot after game over is ignored.
 		if (isGameOver)
 			return;
 		playerhealth[(int)playerHealthCounter].gameObject.SetActive(false);
@@ -96,7 +97,7 @@ public class PlayerHealthScript : MonoBehaviour {
 			isGameOver = true;
 			isFailedGame = true;
 			dia_missionFailed.SetActive(true);
-			// Set last: the failed dialog's buttons in Update restore it before loading.
+			// The failed dialog's buttons in Update set time back to 1 before they load.
 			Time.timeScale = 0;
 		}
 	}

@@ -28,6 +28,7 @@ public class HeroTriggerTests
 		Play.Fresh (n => {
 			camera = Make ("Main Camera", new Vector3 (0, 100, 0));
 			camera.tag = "MainCamera";
+			camera.AddComponent<LevelStart> ();
 			camera.AddComponent<JoystickEvent> ();
 			GameDialogs dialogs = camera.AddComponent<GameDialogs> ();
 			dialogs.Cam = camera.AddComponent<Camera> ();

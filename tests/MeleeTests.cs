@@ -17,6 +17,7 @@ public class MeleeTests
 		Play.Fresh (n => {
 			camera = Make ("Main Camera", null, new Vector3 (0, 100, 0));
 			camera.tag = "MainCamera";
+			camera.AddComponent<LevelStart> ();
 			GameDialogs dialogs = camera.AddComponent<GameDialogs> ();
 			dialogs.Cam = camera.AddComponent<Camera> ();
 			dialogs.success = success = Make ("Dia_Success", null, Vector3.zero, false);

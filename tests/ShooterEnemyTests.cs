@@ -1,0 +1,84 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+/// <summary>Job 17: enemies that walk up to the player and fire (StillEnemy, EnemyMovement, EnemyMovement2),
+/// and the player's health markers with the game-over dialog (PlayerHealthScript).</summary>
+public class ShooterEnemyTests
+{
+	static GameObject Make (string name, Vector3 position)
+	{
+		GameObject go = new GameObject (name);
+		go.transform.position = position;
+		return go;
+	}
+
+	[Fact]
+	public void StillEnemyFiresEveryThreeSecondsUntilTheGameIsOver ()
+	{
+		int builds = 0;
+		GameObject dialog = null, enemy = null, walker = null, walker2 = null;
+		Transform[] markers = null;
+		Play.Fresh (n => {
+			builds++;
+			GameObject camera = Make ("Main Camera", new Vector3 (0, 100, 0));
+			camera.AddComponent<AudioSource> ();
+			PlayerHealthScript health = camera.AddComponent<PlayerHealthScript> ();
+			health.Cam = camera.AddComponent<Camera> ();
+			markers = health.playerhealth = Enumerable.Range (0, 3).Select (i => Make ("health " + i, Vector3.zero).transform).ToArray ();
+			dialog = health.dia_missionFailed = Make ("dia_missionFailed", Vector3.zero);
+			health.button_level = Make ("level", new Vector3 (2, 100, 5));
+			health.button_rest = Make ("restart", new Vector3 (4, 100, 5));
+			health.button_main = Make ("main", new Vector3 (6, 100, 5));
+			foreach (GameObject button in new[] { health.button_level, health.button_rest, health.button_main }) {
+				button.AddComponent<BoxCollider> ();
+				button.transform.parent = dialog.transform;
+			}
+			dialog.SetActive (false);
+
+			Make ("Player", Vector3.zero).tag = "Player";
+			// Two shooters as far away on either side: they fire in the same frames.
+			foreach (float z in new[] { -7f, 7f }) {
+				enemy = Make ("shooter", new Vector3 (0, 0, z));
+				enemy.AddComponent<Animation> ();
+				enemy.AddComponent<AudioSource> ();
+				StillEnemy shooter = enemy.AddComponent<StillEnemy> ();
+				shooter.Myself = enemy.transform;
+				shooter.animationPlay = "walk";
+				shooter.farDist = 5;
+			}
+			walker = Make ("walker", new Vector3 (0, 0, -9));
+			walker.AddComponent<EnemyMovement> ();
+			walker2 = Make ("walker 2", new Vector3 (9, 0, 0));
+			EnemyMovement2 approach = walker2.AddComponent<EnemyMovement2> ();
+			approach.maxRange = 10;
+			approach.minRange = 2;
+		}, 7);
+		Engine.Step ();
+		Assert.Equal ("walk", enemy.GetComponent<Animation> ().current);
+		Assert.True (Engine.StepUntil (() => enemy.GetComponent<Animation> ().current == "Fire_standing", 200));
+		Assert.InRange (enemy.transform.position.z, 4.9f, 5);
+		Assert.True (enemy.GetComponent<AudioSource> ().isPlaying);
+		Assert.True (walker.transform.position.magnitude < 3);
+		Assert.InRange (walker2.transform.position.magnitude, 6, 8);
+
+		Play.Seconds (2.9f);
+		Assert.All (markers, m => Assert.True (m.gameObject.activeSelf));
+		Play.Seconds (0.2f);
+		Assert.False (markers [1].gameObject.activeSelf);
+		Assert.True (markers [2].gameObject.activeSelf);
+		Assert.False (PlayerHealthScript.isGameOver);
+
+		Assert.True (Engine.StepUntil (() => dialog.activeSelf, 200));
+		Assert.All (markers, m => Assert.False (m.gameObject.activeSelf));
+		Assert.True (PlayerHealthScript.isGameOver);
+		Assert.Equal (0, Time.timeScale);
+
+		Engine.Tap (new Vector3 (4, 0, 0));
+		Engine.Step ();
+		Assert.Equal (2, builds);
+		Assert.Equal (7, Application.loadedLevel);
+		Assert.Equal (1, Time.timeScale);
+		MeleeTests.NoErrors ();
+	}
+}
