@@ -86,8 +86,20 @@ public class PlayerHealthScript : MonoBehaviour {
 	
 	public void HealthReduce ()
 	 {
-		
-		
+		// Each shot takes the next marker. Two enemies can fire in the frame the last one goes, so
+		// a shot after game over is ignored.
+		if (isGameOver)
+			return;
+		playerhealth[(int)playerHealthCounter].gameObject.SetActive(false);
+		playerHealthCounter++;
+		if (playerHealthCounter >= playerhealth.Length)
+		{
+			isGameOver = true;
+			isFailedGame = true;
+			dia_missionFailed.SetActive(true);
+			// The failed dialog's buttons in Update set time back to 1 before they load.
+			Time.timeScale = 0;
+		}
 	}
 	
 	
