@@ -125,6 +125,14 @@ public class LevelDialogTests
 		level.Tap ("pause");
 		Assert.True (level.Paused.activeSelf && TimeController.isGamePaused);
 		Assert.Equal (0, Time.timeScale);
+
+		level = Play.Level3 ();
+		Engine.Step ();
+		TimeController.enemyCounter = 1;
+		Play.Seconds (1.9f);
+		Assert.False (level.Success.activeSelf);
+		Play.Seconds (0.2f);
+		Assert.True (level.Success.activeSelf);
 	}
 
 	[Fact]
