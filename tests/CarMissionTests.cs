@@ -2,59 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>The smallest scenes of the car, grenade, walker and helicopter tests: objects, boxes, paths and the dialogs.</summary>
-static class SmallScene
-{
-	public static GameObject Make (string name, Vector3 position = default (Vector3), Transform parent = null)
-	{
-		GameObject go = new GameObject (name);
-		go.transform.parent = parent;
-		go.transform.position = position;
-		return go;
-	}
-
-	/// <summary>A path of two waypoints along +z, as charterscript2 and its kin walk them.</summary>
-	public static GameObject Path (Vector3 from, float length)
-	{
-		GameObject path = Make ("path");
-		Make ("waypoint 1", from, path.transform);
-		Make ("waypoint 2", from + new Vector3 (0, 0, length), path.transform);
-		return path;
-	}
-
-	public static GameObject Box (string name, Vector3 position, string tag = "Untagged", bool trigger = false)
-	{
-		GameObject go = Make (name, position);
-		go.tag = tag;
-		go.AddComponent<BoxCollider> ().isTrigger = trigger;
-		return go;
-	}
-
-	/// <summary>The main camera with GameDialogs wired to hidden success and failed dialogs.</summary>
-	public static GameDialogs Dialogs ()
-	{
-		LevelStart.playbuttoncheck = false;
-		GameObject cam = Make ("Main Camera", new Vector3 (0, 100, 0));
-		cam.tag = "MainCamera";
-		GameDialogs d = cam.AddComponent<GameDialogs> ();
-		d.Cam = cam.AddComponent<Camera> ();
-		d.success = Make ("Dia_Success");
-		d.failed = Make ("Dia_Failed");
-		d.allBG = Make ("allBG");
-		d.Player = Make ("Player");
-		d.sniper = Make ("sniper");
-		Make ("radar", Vector3.zero, d.sniper.transform).AddComponent<RadarSystem> ();
-		d.success.SetActive (false);
-		d.failed.SetActive (false);
-		return d;
-	}
-
-	public static void NoErrors ()
-	{
-		Assert.DoesNotContain (Engine.Log, l => l.StartsWith ("Error: "));
-	}
-}
-
 /// <summary>The car camera's script: takes the "hit" message the car sends when the mission fails.</summary>
 class CarCameraHit : MonoBehaviour
 {

@@ -35,6 +35,6 @@ public class DogTests
 		Assert.True (bar.barstop);
 		Assert.True (Engine.StepUntil (() => level.Failed.activeSelf, 200));
 		Assert.Equal (0, Time.timeScale);
-		MeleeTests.NoErrors ();
+		SmallScene.NoErrors (true);
 	}
 }

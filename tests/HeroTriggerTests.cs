@@ -4,21 +4,7 @@ using Xunit;
 /// <summary>Job 15: the melee hero's triggers (animationsControl) and a guard that arrests him (arrestPlayer).</summary>
 public class HeroTriggerTests
 {
-	static GameObject Make (string name, Vector3 position, bool active = true)
-	{
-		GameObject go = new GameObject (name);
-		go.transform.position = position;
-		go.SetActive (active);
-		return go;
-	}
 
-	static GameObject Box (string name, string tag, Vector3 position, bool trigger)
-	{
-		GameObject go = Make (name, position);
-		go.tag = tag;
-		go.AddComponent<BoxCollider> ().isTrigger = trigger;
-		return go;
-	}
 
 	[Fact]
 	public void AlarmWakesTheEnemiesAndAFallFromTheRoofFailsTheLevel ()
@@ -26,20 +12,20 @@ public class HeroTriggerTests
 		GameObject camera = null, hero = null, guard = null, failed = null, alarm = null, wall = null, floor = null;
 		animationsControl control = null;
 		Play.Fresh (n => {
-			camera = Make ("Main Camera", new Vector3 (0, 100, 0));
+			camera = SmallScene.Make ("Main Camera", new Vector3 (0, 100, 0));
 			camera.tag = "MainCamera";
 			camera.AddComponent<LevelStart> ();
 			camera.AddComponent<JoystickEvent> ();
 			GameDialogs dialogs = camera.AddComponent<GameDialogs> ();
 			dialogs.Cam = camera.AddComponent<Camera> ();
-			dialogs.failed = failed = Make ("Dia_Failed", Vector3.zero, false);
-			dialogs.allBG = Make ("allBG", Vector3.zero, false);
-			dialogs.sniper = Make ("sniper", Vector3.zero);
-			GameObject radar = Make ("radar", Vector3.zero);
+			dialogs.failed = failed = SmallScene.Make ("Dia_Failed", Vector3.zero, null, false);
+			dialogs.allBG = SmallScene.Make ("allBG", Vector3.zero, null, false);
+			dialogs.sniper = SmallScene.Make ("sniper", Vector3.zero);
+			GameObject radar = SmallScene.Make ("radar", Vector3.zero);
 			radar.transform.parent = dialogs.sniper.transform;
 			radar.AddComponent<RadarSystem> ();
 
-			hero = Make ("hero", Vector3.zero);
+			hero = SmallScene.Make ("hero", Vector3.zero);
 			hero.tag = "Player";
 			hero.AddComponent<CharacterController> ();
 			hero.AddComponent<Animation> ();
@@ -47,24 +33,24 @@ public class HeroTriggerTests
 			dialogs.Player = hero;
 			control = hero.AddComponent<animationsControl> ();
 			control.MainCamera = camera;
-			control.buttons = Make ("buttons", Vector3.zero);
-			control.joystickorg = Make ("joystick", Vector3.zero);
-			control.joystickup = Make ("joystick up", Vector3.zero, false);
-			control.joystickfake = Make ("joystick fake", Vector3.zero, false);
-			control.warning = Make ("warning", Vector3.zero, false);
-			control.warningsound = Make ("warning sound", Vector3.zero, false);
-			control.Enemy2 = Make ("Enemy2", Vector3.zero, false);
-			control.Enemy3 = Make ("Enemy3", Vector3.zero, false);
-			control.Enemy4 = Make ("Enemy4", Vector3.zero, false);
-			control.Enemy1fake = Make ("Enemy1fake", Vector3.zero);
-			control.Enemy2fake = Make ("Enemy2fake", Vector3.zero);
-			control.Enemy3fake = Make ("Enemy3fake", Vector3.zero);
-			alarm = Box ("alarm", "Untagged", new Vector3 (10, 0, 0), true);
-			wall = Box ("Wall1", "Untagged", new Vector3 (20, 0, 0), true);
-			floor = Box ("ground", "floor", new Vector3 (40, 0, 0), false);
+			control.buttons = SmallScene.Make ("buttons", Vector3.zero);
+			control.joystickorg = SmallScene.Make ("joystick", Vector3.zero);
+			control.joystickup = SmallScene.Make ("joystick up", Vector3.zero, null, false);
+			control.joystickfake = SmallScene.Make ("joystick fake", Vector3.zero, null, false);
+			control.warning = SmallScene.Make ("warning", Vector3.zero, null, false);
+			control.warningsound = SmallScene.Make ("warning sound", Vector3.zero, null, false);
+			control.Enemy2 = SmallScene.Make ("Enemy2", Vector3.zero, null, false);
+			control.Enemy3 = SmallScene.Make ("Enemy3", Vector3.zero, null, false);
+			control.Enemy4 = SmallScene.Make ("Enemy4", Vector3.zero, null, false);
+			control.Enemy1fake = SmallScene.Make ("Enemy1fake", Vector3.zero);
+			control.Enemy2fake = SmallScene.Make ("Enemy2fake", Vector3.zero);
+			control.Enemy3fake = SmallScene.Make ("Enemy3fake", Vector3.zero);
+			alarm = SmallScene.Box ("alarm", new Vector3 (10, 0, 0), "Untagged", true);
+			wall = SmallScene.Box ("Wall1", new Vector3 (20, 0, 0), "Untagged", true);
+			floor = SmallScene.Box ("ground", new Vector3 (40, 0, 0), "floor", false);
 
 			// A guard behind the hero, facing him.
-			guard = Make ("guard", new Vector3 (0, 0, -1.2f));
+			guard = SmallScene.Make ("guard", new Vector3 (0, 0, -1.2f));
 			guard.AddComponent<CharacterController> ();
 			guard.AddComponent<Animation> ();
 			guard.AddComponent<LookAtTarget> ().enabled = false;
@@ -107,6 +93,6 @@ public class HeroTriggerTests
 		Assert.False (control.joystickorg.activeSelf);
 		Assert.False (camera.GetComponent<JoystickEvent> ().enabled);
 		Assert.True (Engine.StepUntil (() => failed.activeSelf, 300));
-		MeleeTests.NoErrors ();
+		SmallScene.NoErrors (true);
 	}
 }

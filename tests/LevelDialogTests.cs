@@ -6,10 +6,6 @@ using Xunit;
 /// <summary>Jobs 3, 5, 8 and 26 on the started level 3 of the example.</summary>
 public class LevelDialogTests
 {
-	static void NoErrors ()
-	{
-		Assert.DoesNotContain (Engine.Log, l => l.StartsWith ("Error: "));
-	}
 
 	/// <summary>Runs act on a started level 3, then taps the button of the dialog (or steps a frame);
 	/// the level loaded then, or -1 when none was.</summary>
@@ -21,7 +17,7 @@ public class LevelDialogTests
 			level.Tap (button, dialog (level));
 		else
 			Engine.Step ();
-		NoErrors ();
+		SmallScene.NoErrors ();
 		return level.Camera ? -1 : Application.loadedLevel;
 	}
 
@@ -67,7 +63,7 @@ public class LevelDialogTests
 		Assert.False (Engine.HasQuit);
 		Play.Seconds (1);
 		Assert.True (Engine.HasQuit);
-		NoErrors ();
+		SmallScene.NoErrors ();
 
 		Assert.Equal (4, Loads (d => d.Dia_Success (), "Button_next", l => l.Success));
 		Assert.Equal (3, Loads (d => d.Dia_Failed (), "Button_restart", l => l.Failed));
@@ -102,7 +98,7 @@ public class LevelDialogTests
 		Assert.True (child40.activeSelf && child41.activeSelf && level.Sniper.GetComponent<RadarSystem> ().enabled);
 		Assert.True (level.Player.activeSelf);
 		Assert.Equal (1, Time.timeScale);
-		NoErrors ();
+		SmallScene.NoErrors ();
 	}
 
 	[Fact]
@@ -119,7 +115,7 @@ public class LevelDialogTests
 		Assert.True (Engine.StepUntil (() => level.TimesUp.activeSelf, 100));
 		Assert.Equal (0, Time.timeScale);
 		Assert.True (TimeController.isTimeOver);
-		NoErrors ();
+		SmallScene.NoErrors ();
 
 		level = Play.Level3 ();
 		level.Tap ("pause");
@@ -177,7 +173,7 @@ public class LevelDialogTests
 			Assert.Equal (goal [1].ToString (), level.KillsText.text);
 			Assert.True (Engine.StepUntil (() => level.Success.activeSelf, 300));
 			Assert.Equal (0, Time.timeScale);
-			NoErrors ();
+			SmallScene.NoErrors ();
 		}
 	}
 
@@ -200,6 +196,6 @@ public class LevelDialogTests
 			Assert.Equal (shows + 1, GoogleMobileAdsDemoScript.shows);
 		}
 		Assert.False (level.Buttons ["pause"].activeSelf);
-		NoErrors ();
+		SmallScene.NoErrors ();
 	}
 }

@@ -15,46 +15,46 @@ public class MeleeTests
 	void Build (params (int slot, Vector3 at)[] live)
 	{
 		Play.Fresh (n => {
-			camera = Make ("Main Camera", null, new Vector3 (0, 100, 0));
+			camera = SmallScene.Make ("Main Camera", new Vector3 (0, 100, 0));
 			camera.tag = "MainCamera";
 			camera.AddComponent<LevelStart> ();
 			GameDialogs dialogs = camera.AddComponent<GameDialogs> ();
 			dialogs.Cam = camera.AddComponent<Camera> ();
-			dialogs.success = success = Make ("Dia_Success", null, Vector3.zero, false);
-			dialogs.failed = failed = Make ("Dia_Failed", null, Vector3.zero, false);
-			dialogs.allBG = Make ("allBG", null, Vector3.zero, false);
-			dialogs.sniper = Make ("sniper", null, Vector3.zero);
-			Make ("radar", dialogs.sniper.transform, Vector3.zero).AddComponent<RadarSystem> ();
+			dialogs.success = success = SmallScene.Make ("Dia_Success", Vector3.zero, null, false);
+			dialogs.failed = failed = SmallScene.Make ("Dia_Failed", Vector3.zero, null, false);
+			dialogs.allBG = SmallScene.Make ("allBG", Vector3.zero, null, false);
+			dialogs.sniper = SmallScene.Make ("sniper", Vector3.zero);
+			SmallScene.Make ("radar", Vector3.zero, dialogs.sniper.transform).AddComponent<RadarSystem> ();
 
-			hero = Make ("hero", null, Vector3.zero);
+			hero = SmallScene.Make ("hero", Vector3.zero);
 			hero.AddComponent<Animation> ();
 			hero.AddComponent<AudioSource> ();
 			hero.AddComponent<RadarSystem> ();
 			dialogs.Player = hero;
 			heroattack attack = hero.AddComponent<heroattack> ();
 			attack.MainCamera = camera;
-			attack.raycube = Make ("raycube", hero.transform, Vector3.zero);
-			attack.cam4 = Make ("cam4", null, Vector3.zero, false);
-			attack.joystick2 = Make ("joystick", null, Vector3.zero);
-			attack.punchBtn = punchBtn = Make ("punch", null, Vector3.zero);
-			attack.kickbtn = Make ("kick", null, Vector3.zero);
-			attack.target = Make ("kills", null, Vector3.zero).AddComponent<TextMesh> ();
+			attack.raycube = SmallScene.Make ("raycube", Vector3.zero, hero.transform);
+			attack.cam4 = SmallScene.Make ("cam4", Vector3.zero, null, false);
+			attack.joystick2 = SmallScene.Make ("joystick", Vector3.zero);
+			attack.punchBtn = punchBtn = SmallScene.Make ("punch", Vector3.zero);
+			attack.kickbtn = SmallScene.Make ("kick", Vector3.zero);
+			attack.target = SmallScene.Make ("kills", Vector3.zero).AddComponent<TextMesh> ();
 			attack.theNewMaterial = grey;
 
 			herohealth health = camera.AddComponent<herohealth> ();
 			for (int i = 0; i < 7; i++) {
-				lives [i] = Make ("life" + (i + 1), null, Vector3.zero);
+				lives [i] = SmallScene.Make ("life" + (i + 1), Vector3.zero);
 				lives [i].AddComponent<MeshRenderer> ();
 				typeof (herohealth).GetField ("life" + (i + 1)).SetValue (health, lives [i]);
 			}
 			health.theNewMaterial = grey;
 			health.superman = hero;
-			health.buttons = Make ("buttons", null, Vector3.zero);
+			health.buttons = SmallScene.Make ("buttons", Vector3.zero);
 			health.joystick = attack.joystick2;
 			health.MainCamera = camera;
 
 			for (int slot = 1; slot <= 10; slot++) {
-				GameObject enemy = enemies [slot] = Make ("Enemy " + slot, null, Vector3.zero, false);
+				GameObject enemy = enemies [slot] = SmallScene.Make ("Enemy " + slot, Vector3.zero, null, false);
 				enemy.tag = "Enemy";
 				foreach (var l in live.Where (l => l.slot == slot))
 					enemy.transform.position = l.at;
@@ -64,13 +64,13 @@ public class MeleeTests
 				enemy.AddComponent<Animation> ();
 				enemy.AddComponent<AudioSource> ();
 				for (int i = 0; i < 3; i++)
-					Make ("part", enemy.transform, Vector3.zero).AddComponent<MeshRenderer> ();
+					SmallScene.Make ("part", Vector3.zero, enemy.transform).AddComponent<MeshRenderer> ();
 				System.Type type = typeof (heroattack).Assembly.GetType (slot == 1 ? "attacking" : "attacking" + slot);
 				object chase = typeof (GameObject).GetMethod ("AddComponent").MakeGenericMethod (type).Invoke (enemy, null);
 				type.GetField ("hero").SetValue (chase, hero);
 				type.GetField ("mainCamera").SetValue (chase, camera);
 				// The enemy's eye at head height: it sees over the other enemies around the hero.
-				type.GetField ("raycube").SetValue (chase, Make ("raycube", enemy.transform, enemy.transform.position + Vector3.up));
+				type.GetField ("raycube").SetValue (chase, SmallScene.Make ("raycube", enemy.transform.position + Vector3.up, enemy.transform));
 				typeof (heroattack).GetField ("Enemy" + slot).SetValue (attack, enemy);
 				enemy.SetActive (live.Any (l => l.slot == slot));
 			}
@@ -78,14 +78,6 @@ public class MeleeTests
 		Engine.Step ();
 	}
 
-	static GameObject Make (string name, Transform parent, Vector3 position, bool active = true)
-	{
-		GameObject go = new GameObject (name);
-		go.transform.parent = parent;
-		go.transform.position = position;
-		go.SetActive (active);
-		return go;
-	}
 
 	/// <summary>A press of the punch button, then the frames until the button is back.</summary>
 	void Punch ()
@@ -95,12 +87,6 @@ public class MeleeTests
 		Assert.True (Engine.StepUntil (() => punchBtn.activeSelf, 500));
 	}
 
-	/// <summary>Errors other than the camera messages (Fighting, SetTar, Lc, SetTar2) that no script in
-	/// the game receives.</summary>
-	internal static void NoErrors ()
-	{
-		Assert.DoesNotContain (Engine.Log, l => l.StartsWith ("Error: ") && !l.Contains ("has no receiver"));
-	}
 
 	[Fact]
 	public void ThreeHitsKillAnEnemyAndThreeKillsCompleteTheLevel ()
@@ -128,7 +114,7 @@ public class MeleeTests
 		Assert.Equal (100, PlayerPrefs.GetInt ("myCash"));
 		Assert.InRange (herohealth.lifecount, 1, 14);
 		Assert.False (failed.activeSelf);
-		NoErrors ();
+		SmallScene.NoErrors (true);
 	}
 
 	[Fact]
@@ -145,6 +131,6 @@ public class MeleeTests
 		Assert.All (lives, l => Assert.Same (grey, l.GetComponent<Renderer> ().material));
 		Assert.Equal ("death", hero.GetComponent<Animation> ().current);
 		Assert.Equal (0, Time.timeScale);
-		NoErrors ();
+		SmallScene.NoErrors (true);
 	}
 }

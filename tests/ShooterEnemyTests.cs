@@ -6,12 +6,6 @@ using Xunit;
 /// and the player's health markers with the game-over dialog (PlayerHealthScript).</summary>
 public class ShooterEnemyTests
 {
-	static GameObject Make (string name, Vector3 position)
-	{
-		GameObject go = new GameObject (name);
-		go.transform.position = position;
-		return go;
-	}
 
 	[Fact]
 	public void StillEnemyFiresEveryThreeSecondsUntilTheGameIsOver ()
@@ -21,25 +15,25 @@ public class ShooterEnemyTests
 		Transform[] markers = null;
 		Play.Fresh (n => {
 			builds++;
-			GameObject camera = Make ("Main Camera", new Vector3 (0, 100, 0));
+			GameObject camera = SmallScene.Make ("Main Camera", new Vector3 (0, 100, 0));
 			camera.AddComponent<AudioSource> ();
 			PlayerHealthScript health = camera.AddComponent<PlayerHealthScript> ();
 			health.Cam = camera.AddComponent<Camera> ();
-			markers = health.playerhealth = Enumerable.Range (0, 3).Select (i => Make ("health " + i, Vector3.zero).transform).ToArray ();
-			dialog = health.dia_missionFailed = Make ("dia_missionFailed", Vector3.zero);
-			health.button_level = Make ("level", new Vector3 (2, 100, 5));
-			health.button_rest = Make ("restart", new Vector3 (4, 100, 5));
-			health.button_main = Make ("main", new Vector3 (6, 100, 5));
+			markers = health.playerhealth = Enumerable.Range (0, 3).Select (i => SmallScene.Make ("health " + i, Vector3.zero).transform).ToArray ();
+			dialog = health.dia_missionFailed = SmallScene.Make ("dia_missionFailed", Vector3.zero);
+			health.button_level = SmallScene.Make ("level", new Vector3 (2, 100, 5));
+			health.button_rest = SmallScene.Make ("restart", new Vector3 (4, 100, 5));
+			health.button_main = SmallScene.Make ("main", new Vector3 (6, 100, 5));
 			foreach (GameObject button in new[] { health.button_level, health.button_rest, health.button_main }) {
 				button.AddComponent<BoxCollider> ();
 				button.transform.parent = dialog.transform;
 			}
 			dialog.SetActive (false);
 
-			Make ("Player", Vector3.zero).tag = "Player";
+			SmallScene.Make ("Player", Vector3.zero).tag = "Player";
 			// Two shooters as far away on either side: they fire in the same frames.
 			foreach (float z in new[] { -7f, 7f }) {
-				enemy = Make ("shooter", new Vector3 (0, 0, z));
+				enemy = SmallScene.Make ("shooter", new Vector3 (0, 0, z));
 				enemy.AddComponent<Animation> ();
 				enemy.AddComponent<AudioSource> ();
 				StillEnemy shooter = enemy.AddComponent<StillEnemy> ();
@@ -47,9 +41,9 @@ public class ShooterEnemyTests
 				shooter.animationPlay = "walk";
 				shooter.farDist = 5;
 			}
-			walker = Make ("walker", new Vector3 (0, 0, -9));
+			walker = SmallScene.Make ("walker", new Vector3 (0, 0, -9));
 			walker.AddComponent<EnemyMovement> ();
-			walker2 = Make ("walker 2", new Vector3 (9, 0, 0));
+			walker2 = SmallScene.Make ("walker 2", new Vector3 (9, 0, 0));
 			EnemyMovement2 approach = walker2.AddComponent<EnemyMovement2> ();
 			approach.maxRange = 10;
 			approach.minRange = 2;
@@ -79,6 +73,6 @@ public class ShooterEnemyTests
 		Assert.Equal (2, builds);
 		Assert.Equal (7, Application.loadedLevel);
 		Assert.Equal (1, Time.timeScale);
-		MeleeTests.NoErrors ();
+		SmallScene.NoErrors (true);
 	}
 }

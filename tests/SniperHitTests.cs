@@ -83,10 +83,6 @@ public class SniperHitTests
 		Engine.Step ();
 	}
 
-	static void NoErrors ()
-	{
-		Assert.DoesNotContain (Engine.Log, l => l.StartsWith ("Error: "));
-	}
 
 	[Fact]
 	public void BodyAndHeadShotsDamageCountAndScore ()
@@ -110,7 +106,7 @@ public class SniperHitTests
 		Play.Seconds (2);
 		Assert.False (popup.activeSelf);
 		Assert.Equal (15.25125f, popup.transform.localPosition.y, 3);
-		NoErrors ();
+		SmallScene.NoErrors ();
 	}
 
 	[Fact]
@@ -126,6 +122,6 @@ public class SniperHitTests
 		Play.Seconds (2);
 		Assert.True (failed.activeSelf);
 		Assert.Equal (0, Time.timeScale);
-		NoErrors ();
+		SmallScene.NoErrors ();
 	}
 }
