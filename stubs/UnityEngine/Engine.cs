@@ -44,6 +44,7 @@ namespace UnityEngine
 			Time.timeScale = 1;
 			pendingTap = tap = null;
 			pendingKey = key = null;
+			Input.mousePosition = Vector3.zero;
 			pendingLevel = null;
 			SceneBuilder = null;
 			Log.Clear ();
