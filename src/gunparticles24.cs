@@ -1,37 +1,5 @@
-using UnityEngine;
-using System.Collections;
-
 /// <summary>
-/// Spawns a copy of chunks at position every 0.5 seconds while enabled. check is static, so all
-/// instances of this class share one cooldown.
+/// Spawns a copy of chunks at position every 0.5 seconds while enabled.
 /// </summary>
-public class gunparticles24 : MonoBehaviour {
-
-	public GameObject chunks;
-	public GameObject clone;
-	public GameObject position;
-	public GameObject ourplayer;
-	public static bool playerlife;
-	public static bool check = true;
-
-	// Statics outlive scene loads, so Start resets them.
-	void Start () {
-		check = true;
-		playerlife = false;
-	}
-
-	void Update () {
-		if (check == true)
-		{
-			clone = Instantiate (chunks, position.transform.position, position.transform.rotation) as GameObject;
-			check = false;
-			StartCoroutine ("particleStart3");
-		}
-	}
-
-	private IEnumerator particleStart3 ()
-	{
-		yield return new WaitForSeconds (0.5f);
-		check = true;
-	}
+public class gunparticles24 : gunparticlesSpawner<gunparticles24> {
 }

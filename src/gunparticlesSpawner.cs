@@ -1,0 +1,39 @@
+using UnityEngine;
+using System.Collections;
+
+/// <summary>
+/// The enemies' gun effect, as in gunparticles and its siblings: spawns a copy of chunks at
+/// position, then waits period seconds. check is static per class T, so all instances of one
+/// gunparticlesN share one cooldown.
+/// </summary>
+public class gunparticlesSpawner<T> : MonoBehaviour {
+
+	public GameObject chunks;
+	public GameObject clone;
+	public GameObject position;
+	public GameObject ourplayer;
+	public static bool playerlife;
+	public static bool check = true;
+	protected float period = 0.5f;
+
+	// Statics outlive scene loads, so Start resets them.
+	void Start () {
+		check = true;
+		playerlife = false;
+	}
+
+	void Update () {
+		if (check == true)
+		{
+			clone = Instantiate (chunks, position.transform.position, position.transform.rotation) as GameObject;
+			check = false;
+			StartCoroutine ("particleStart3");
+		}
+	}
+
+	private IEnumerator particleStart3 ()
+	{
+		yield return new WaitForSeconds (period);
+		check = true;
+	}
+}
