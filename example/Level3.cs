@@ -80,6 +80,7 @@ public class Level3
 		aim.AddComponent<TargetDefiner> ().enabled = false;
 		GameObject bulletPos = Make ("bulletPos", Fighter.transform, new Vector3 (0, 1, 1));
 		Missile = Engine.Prefab ("Missile");
+		Missile.tag = "Bullet";
 		Missile.AddComponent<Rigidbody> ();
 		Missile.AddComponent<BoxCollider> ().size = new Vector3 (1, 1, 8);
 		Missile.AddComponent<destroyOnCollision> ();

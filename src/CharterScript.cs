@@ -27,13 +27,9 @@ public class CharterScript : MonoBehaviour {
 		Move ();
 	}
 
-	protected virtual float WalkSpeed {
-		get { return speed; }
-	}
-
 	// Same route as charterscript2.Move: up to the last waypoint, back to the first, and again.
 	public void Move () {
-		transform.position = Vector3.MoveTowards (transform.position, Targets [counter].transform.position, WalkSpeed * Time.deltaTime);
+		transform.position = Vector3.MoveTowards (transform.position, Targets [counter].transform.position, speed * Time.deltaTime);
 		transform.LookAt (new Vector3 (Targets [counter].transform.position.x, transform.position.y, Targets [counter].transform.position.z));
 		if (Vector3.Distance (Targets [counter].transform.position, transform.position) < 0.1f && !isComplete) {
 			if (counter == Targets.Length - 1) {

@@ -9,7 +9,6 @@ public class LookAtTarget : MonoBehaviour {
 	public Transform target;
 
 	void Update () {
-		if (target)
-			transform.LookAt (target);
+		transform.LookAt (target);
 	}
 }

@@ -1,8 +1,9 @@
 using UnityEngine;
 
 /// <summary>
-/// The player's life bar. It starts full, drains while an enemy fires (charterstop.lifeBarChecker),
-/// shows zz as its scale and sets barstop when empty; the refill button fills it again.
+/// The player's life bar. It starts full, drains while an enemy fires at the player (an enemy has
+/// stopped to fire, charterstop.lifeBarChecker, and its gun still spawns "chunks" shots), shows zz
+/// as its scale and sets barstop when empty; the refill button fills it again.
 /// </summary>
 public class bar : MonoBehaviour {
 
@@ -11,13 +12,18 @@ public class bar : MonoBehaviour {
 	public static bool gamepaused;
 	// Share of the full bar lost per second of enemy fire.
 	public float drainSpeed = 0.05f;
+	// Seconds a shot counts as fire: the slowest guns shoot every 2.8 s.
+	public float shotTime = 3;
 	Vector3 full;
+	int shots;
+	float sinceShot;
 
 	void Start () {
 		full = transform.localScale;
 		zz = full;
 		barstop = false;
-		gamepaused = false;
+		shots = GameObject.FindGameObjectsWithTag ("chunks").Length;
+		sinceShot = shotTime;
 	}
 
 	void Update () {
@@ -27,7 +33,10 @@ public class bar : MonoBehaviour {
 			zz = full;
 			barstop = false;
 		}
-		if (charterstop.lifeBarChecker && zz.x > 0)
+		int now = GameObject.FindGameObjectsWithTag ("chunks").Length;
+		sinceShot = now > shots ? 0 : sinceShot + Time.deltaTime;
+		shots = now;
+		if (charterstop.lifeBarChecker && sinceShot < shotTime && zz.x > 0)
 		{
 			zz.x -= full.x * drainSpeed * Time.deltaTime;
 		}

@@ -2,7 +2,7 @@
 /// Spawns a copy of chunks at position every 2.8 seconds while enabled.
 /// </summary>
 public class gunparticles22 : gunparticlesSpawner<gunparticles22> {
-	gunparticles22 () {
-		period = 2.8f;
+	protected override float period {
+		get { return 2.8f; }
 	}
 }

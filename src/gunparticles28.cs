@@ -2,7 +2,7 @@
 /// Spawns a copy of chunks at position every 2.8 seconds while enabled.
 /// </summary>
 public class gunparticles28 : gunparticlesSpawner<gunparticles28> {
-	gunparticles28 () {
-		period = 2.8f;
+	protected override float period {
+		get { return 2.8f; }
 	}
 }

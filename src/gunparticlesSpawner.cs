@@ -9,23 +9,22 @@ using System.Collections;
 public class gunparticlesSpawner<T> : MonoBehaviour {
 
 	public GameObject chunks;
-	public GameObject clone;
 	public GameObject position;
-	public GameObject ourplayer;
-	public static bool playerlife;
 	public static bool check = true;
-	protected float period = 0.5f;
 
-	// Statics outlive scene loads, so Start resets them.
+	protected virtual float period {
+		get { return 0.5f; }
+	}
+
+	// Statics outlive scene loads, so Start resets the flag.
 	void Start () {
 		check = true;
-		playerlife = false;
 	}
 
 	void Update () {
 		if (check == true)
 		{
-			clone = Instantiate (chunks, position.transform.position, position.transform.rotation) as GameObject;
+			Instantiate (chunks, position.transform.position, position.transform.rotation);
 			check = false;
 			StartCoroutine ("particleStart3");
 		}

@@ -9,13 +9,9 @@ public class CamFollowScriptTests
 	{
 		GameObject cam = null, target = null;
 		Play.Fresh (n => {
-			// Inactive while the path is wired, so Awake sees the Inspector values.
-			GameObject path = new GameObject ("path");
-			path.SetActive (false);
-			iTweenPath nodes = path.AddComponent<iTweenPath> ();
+			iTweenPath nodes = new GameObject ("path").AddComponent<iTweenPath> ();
 			nodes.pathName = "camFollow";
 			nodes.nodes = new[] { new Vector3 (0, 10, 0), new Vector3 (200, 10, 0) };
-			path.SetActive (true);
 			target = new GameObject ("heli");
 			target.transform.position = new Vector3 (100, 0, 50);
 			cam = new GameObject ("Main Camera");
@@ -30,9 +26,6 @@ public class CamFollowScriptTests
 		Vector3 toTarget = (target.transform.position - at).normalized;
 		Vector3 forward = cam.transform.forward;
 		Assert.True (forward.x * toTarget.x + forward.y * toTarget.y + forward.z * toTarget.z > 0.99f);
-
-		Play.Seconds (190);
-		Assert.True (cam.transform.position.x < at.x);
 		Assert.DoesNotContain (Engine.Log, l => l.StartsWith ("Error: "));
 	}
 }

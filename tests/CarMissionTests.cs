@@ -60,6 +60,13 @@ public class CarMissionTests
 		GameObject wall = SmallScene.Box ("wall", new Vector3 (-20, 0, 0));
 		Engine.Step ();
 		int vibrations = Handheld.vibrations;
+		// No crash while the game is paused.
+		dialogs.paused = SmallScene.Make ("Dia_Paused");
+		dialogs.Dia_Paused (true);
+		DriveTo (wall.transform.position);
+		Assert.Equal (vibrations, Handheld.vibrations);
+		Time.timeScale = 1;
+		DriveTo (Vector3.zero);
 
 		DriveTo (wall.transform.position);
 		Assert.Equal (vibrations + 1, Handheld.vibrations);
@@ -101,9 +108,10 @@ public class CarMissionTests
 		SmallScene.Box ("traffic body", new Vector3 (20, 0, 0), "car").transform.parent = traffic.transform;
 		detecter.traficCars = new[] { traffic };
 		GameObject garage = SmallScene.Box ("garage", new Vector3 (0, 0, -20), "garageDes", true);
-		Engine.Step ();
+		GameObject wall = SmallScene.Box ("wall", new Vector3 (-20, 0, 0));
 		int vibrations = Handheld.vibrations;
 
+		// The car starts on the walker: its scripts start before the first collision.
 		DriveTo (walker.transform.position);
 		Assert.Equal (1, playerhealth.Enemycounter);
 		Assert.Equal (1, TimeController.enemyCounter);
@@ -111,7 +119,7 @@ public class CarMissionTests
 		Assert.False (walker.transform.GetChild (0).gameObject.activeSelf);
 		Assert.False (walker.GetComponent<BoxCollider> ().enabled);
 		Assert.Equal ("death", walker.GetComponent<Animation> ().current);
-		Assert.Single (car.GetComponent<AudioSource> ().oneShots);
+		Assert.Empty (car.GetComponent<AudioSource> ().oneShots);
 		Assert.Equal (vibrations, Handheld.vibrations);
 		Assert.True (detecter.playerLife [2].activeSelf);
 
@@ -124,6 +132,9 @@ public class CarMissionTests
 		DriveTo (garage.transform.position);
 		Assert.False (detecter.carDes.activeSelf);
 		Assert.True (car.GetComponent<Rigidbody> ().isKinematic);
+		vibrations = Handheld.vibrations;
+		DriveTo (wall.transform.position);
+		Assert.Equal (vibrations, Handheld.vibrations);
 		Play.Seconds (1);
 		Assert.True (dialogs.success.activeSelf);
 		SmallScene.NoErrors ();

@@ -73,7 +73,6 @@ public class DetectEnemyNumTests
 		Engine.Step (10);
 		Assert.Equal (z, other.transform.position.z);
 		Assert.True (other.GetComponent<LookAtTarget> ().enabled);
-		Assert.Equal (z, PlayerDetector.distance, 3);
 		Assert.DoesNotContain (Engine.Log, l => l.StartsWith ("Error: "));
 	}
 

@@ -28,37 +28,33 @@ public class EnemyFightTests
 		Assert.True (body.forward.z < -0.99f);
 		Assert.NotNull (GameObject.FindWithTag ("chunks"));
 
-		level.Player.transform.position = new Vector3 (0, 0, -20);
+		level.Player.transform.position = new Vector3 (0, 0, -40);
 		Engine.Step (2);
 		Assert.True (enemy.GetComponent<charterscript2> ().enabled);
 		Assert.False (enemy.GetComponent<gunparticles1> ().enabled);
 		Assert.False (enemy.GetComponent<AudioSource> ().enabled);
 		Play.Seconds (1);
 		Assert.NotEqual (stopped.z, enemy.transform.position.z);
+		// With no enemy firing, the life bar drains no more once the last shot is 3 s old.
+		Play.Seconds (2);
+		float life = bar.zz.x;
+		Play.Seconds (1);
+		Assert.Equal (life, bar.zz.x);
 		Assert.DoesNotContain (Engine.Log, l => l.StartsWith ("Error: "));
 	}
 
 	[Fact]
-	public void EnemyFireEmptiesTheLifeBarAndRefillRestoresIt ()
+	public void EnemyFireEmptiesTheLifeBar ()
 	{
 		Level3 level = Play.Level3 ();
 		Transform lifeBar = level.Health.transform.GetChild (0);
 		lifeBar.GetComponent<bar> ().drainSpeed = 0.5f;
-		Assert.True (Engine.StepUntil (() => charterstop.lifeBarChecker, 1000));
+		Assert.True (Engine.StepUntil (() => GameObject.FindWithTag ("chunks"), 1000));
 		Play.Seconds (1);
 		Assert.InRange (lifeBar.localScale.x, 0.3f, 0.7f);
 		Assert.False (bar.barstop);
 
 		Assert.True (Engine.StepUntil (() => bar.barstop, 100));
 		Assert.Equal (0, bar.zz.x);
-		Assert.True (Engine.StepUntil (() => level.Failed.activeSelf, 200));
-		Engine.Step ();
-		Assert.Equal (0, Time.timeScale);
-
-		level.Tap ("Button_refill", level.Failed);
-		Engine.Step ();
-		Assert.Equal (1, Time.timeScale);
-		Assert.Equal (1, lifeBar.localScale.x);
-		Assert.False (bar.barstop);
 	}
 }

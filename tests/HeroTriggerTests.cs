@@ -53,7 +53,9 @@ public class HeroTriggerTests
 			guard = SmallScene.Make ("guard", new Vector3 (0, 0, -1.2f));
 			guard.AddComponent<CharacterController> ();
 			guard.AddComponent<Animation> ();
-			guard.AddComponent<LookAtTarget> ().enabled = false;
+			LookAtTarget look = guard.AddComponent<LookAtTarget> ();
+			look.target = hero.transform;
+			look.enabled = false;
 			guard.AddComponent<arrestPlayer> ();
 		}, 4);
 		enemyDetector.canPunch2 = false;

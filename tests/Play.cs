@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -85,10 +86,12 @@ static class SmallScene
 		return d;
 	}
 
-	/// <summary>No script threw; with unreceivedMessages, messages to the camera script that no class in
-	/// the game receives (Fighting, SetTar, Lc, SetTar2, hit) are let through.</summary>
+	/// <summary>No script threw; with unreceivedMessages, the messages that no class in the game
+	/// receives (Fighting, SetTar, Lc, SetTar2, hit, f_herofly) are let through.</summary>
 	public static void NoErrors (bool unreceivedMessages = false)
 	{
-		Assert.DoesNotContain (Engine.Log, l => l.StartsWith ("Error: ") && !(unreceivedMessages && l.Contains ("has no receiver")));
+		string[] unreceived = { "Fighting", "SetTar", "Lc", "SetTar2", "hit", "f_herofly" };
+		Assert.Empty (Engine.Log.Where (l => l.StartsWith ("Error: ")
+			&& !(unreceivedMessages && unreceived.Any (m => l == "Error: SendMessage " + m + " has no receiver!"))));
 	}
 }

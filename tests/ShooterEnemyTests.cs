@@ -75,4 +75,29 @@ public class ShooterEnemyTests
 		Assert.Equal (1, Time.timeScale);
 		SmallScene.NoErrors (true);
 	}
+
+	[Fact]
+	public void ShooterFiresWhileTheFirstPersonControllerIsOn ()
+	{
+		GameObject shooter = null;
+		Play.Fresh (n => {
+			GameObject player = SmallScene.Make ("Player");
+			player.tag = "Player";
+			player.AddComponent<FPSInputController> ();
+			shooter = SmallScene.Make ("shooter", new Vector3 (0, 0, 20));
+			shooter.AddComponent<Animation> ();
+			shooter.AddComponent<AudioSource> ();
+			shooter.AddComponent<Rigidbody> ();
+			shooter.AddComponent<CharterScript> ().pathsGiven = SmallScene.Path (shooter.transform.position, 10);
+			Enemy2 fire = shooter.AddComponent<Enemy2> ();
+			fire.Myself = shooter.transform;
+			fire.animationPlay = "walk";
+		}, 12);
+		Engine.Step ();
+		Assert.False (shooter.GetComponent<CharterScript> ().enabled);
+		Assert.True (shooter.GetComponent<Rigidbody> ().isKinematic);
+		Assert.True (shooter.GetComponent<AudioSource> ().isPlaying);
+		Assert.True (shooter.transform.forward.z < -0.99f);
+		SmallScene.NoErrors ();
+	}
 }

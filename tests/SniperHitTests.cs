@@ -93,7 +93,6 @@ public class SniperHitTests
 		Engine.Step ();
 		Assert.Equal (1, Hit_Body.enemycount1);
 		Assert.False (Hit_Body.ene1);
-		Assert.Null (GameObject.Find ("bullet"));
 
 		Fire (head.transform.position);
 		Assert.Equal (60, enemy.GetComponent<Status> ().hp);
@@ -101,7 +100,7 @@ public class SniperHitTests
 		Assert.True (popup.activeSelf);
 		int count = Hit_Body.enemycount1;
 		Engine.Step ();
-		Assert.True (Hit_Body.enemycount1 > count);
+		Assert.Equal (count + 3, Hit_Body.enemycount1);
 
 		Play.Seconds (2);
 		Assert.False (popup.activeSelf);

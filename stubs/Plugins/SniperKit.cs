@@ -16,10 +16,21 @@ public class GunHanddle : MonoBehaviour
 	}
 }
 
-/// <summary>The first-person controller; the game switches it and reads the shared check.</summary>
+/// <summary>The first-person controller; the game switches it and reads the shared check, 1 while the
+/// controller is enabled and 0 while it is not.</summary>
 public class FPSInputController : MonoBehaviour
 {
 	public static int check;
+
+	void OnEnable ()
+	{
+		check = 1;
+	}
+
+	void OnDisable ()
+	{
+		check = 0;
+	}
 }
 
 /// <summary>Health of a target; hits take their damage off hp.</summary>
@@ -59,7 +70,6 @@ public class AS_Bullet : MonoBehaviour
 public class AS_BulletHiter : MonoBehaviour
 {
 	public GameObject RootObject;
-	public AudioClip[] Sounds;
 
 	void Awake ()
 	{
@@ -76,14 +86,8 @@ public class AS_BulletHiter : MonoBehaviour
 	{
 	}
 
-	/// <summary>Plays one of Sounds at the point.</summary>
+	/// <summary>A hit sound at the point: nothing is heard here.</summary>
 	public void AddAudio (Vector3 point)
 	{
-		if (Sounds == null || Sounds.Length == 0)
-			return;
-		GameObject sound = new GameObject ("One shot audio");
-		sound.transform.position = point;
-		sound.AddComponent<AudioSource> ().PlayOneShot (Sounds [Random.Range (0, Sounds.Length)]);
-		Destroy (sound, 1);
 	}
 }

@@ -9,13 +9,11 @@ public class iTween : MonoBehaviour
 {
 	public enum EaseType
 	{
-		linear,
 		easeInOutSine
 	}
 
 	public enum LoopType
 	{
-		none,
 		loop
 	}
 

@@ -13,7 +13,6 @@ namespace UnityEngine
 
 	public enum KeyCode
 	{
-		None,
 		Return,
 		Escape
 	}

@@ -79,7 +79,8 @@ namespace UnityEngine
 	{
 	}
 
-	/// <summary>Keeps the clip, whether it plays, and the one-shots played; no sound is made.</summary>
+	/// <summary>Keeps the clip, whether it plays, and the one-shots played; no sound is made. As in Unity,
+	/// a disabled source or one on an inactive object plays nothing.</summary>
 	public class AudioSource : Behaviour
 	{
 		public AudioClip clip;
@@ -90,9 +91,12 @@ namespace UnityEngine
 
 		public bool isPlaying { get { return playing; } }
 
+		bool Playable { get { return enabled && gameObject.activeInHierarchy; } }
+
 		public void Play ()
 		{
-			playing = true;
+			if (Playable)
+				playing = true;
 		}
 
 		public void Stop ()
@@ -102,7 +106,8 @@ namespace UnityEngine
 
 		public void PlayOneShot (AudioClip clip)
 		{
-			oneShots.Add (clip);
+			if (Playable)
+				oneShots.Add (clip);
 		}
 
 		internal override Component CloneFor (GameObject go)

@@ -18,6 +18,7 @@ namespace UnityEngine
 		static readonly List<KeyValuePair<Object, double>> pendingDestroys = new List<KeyValuePair<Object, double>> ();
 		static readonly Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo> ();
 		static int? pendingLevel;
+		static bool loading;
 
 		internal static int frame;
 		internal static double time, levelStart;
@@ -59,14 +60,22 @@ namespace UnityEngine
 			Random.Reset ();
 		}
 
-		/// <summary>Clears the scene and builds the level now, as starting the game on it would.</summary>
+		/// <summary>Clears the scene and builds the level now, as starting the game on it would. As in a
+		/// scene load, the objects wake once the builder has set all their fields.</summary>
 		public static void Load (int level)
 		{
 			ClearScene ();
 			Application.loadedLevel = level;
 			levelStart = time;
-			if (SceneBuilder != null)
-				SceneBuilder (level);
+			loading = true;
+			try {
+				if (SceneBuilder != null)
+					SceneBuilder (level);
+			} finally {
+				loading = false;
+			}
+			foreach (GameObject root in roots.ToList ())
+				Activated (root);
 		}
 
 		/// <summary>A prefab: an object kept out of the scene, for Instantiate to copy.</summary>
@@ -118,13 +127,10 @@ namespace UnityEngine
 			Time.deltaTime = FrameStep * Time.timeScale;
 			time += Time.deltaTime;
 
-			Physics.Simulate (Time.deltaTime);
-			List<MonoBehaviour> scripts = Scripts ().ToList ();
-			foreach (MonoBehaviour b in scripts)
-				if (Runs (b) && !b.started) {
-					b.started = true;
-					Call (b, "Start", null);
-				}
+			StartNew ();
+			if (Time.timeScale > 0)
+				Physics.Simulate (Time.deltaTime);
+			List<MonoBehaviour> scripts = StartNew ();
 			foreach (MonoBehaviour b in scripts)
 				if (Runs (b) && b.started)
 					Call (b, "Update", null);
@@ -149,6 +155,18 @@ namespace UnityEngine
 			}
 		}
 
+		/// <summary>Starts the scripts switched on since the last pass; returns every script of the scene.</summary>
+		static List<MonoBehaviour> StartNew ()
+		{
+			List<MonoBehaviour> scripts = Scripts ().ToList ();
+			foreach (MonoBehaviour b in scripts)
+				if (Runs (b) && !b.started) {
+					b.started = true;
+					Call (b, "Start", null);
+				}
+			return scripts;
+		}
+
 		static bool Runs (Behaviour b)
 		{
 			return b && b.enabled && b.gameObject.activeInHierarchy;
@@ -161,6 +179,9 @@ namespace UnityEngine
 
 		static void ClearScene ()
 		{
+			foreach (MonoBehaviour b in Scripts ().ToList ())
+				if (Runs (b) && b.awoken)
+					Call (b, "OnDisable", null);
 			foreach (GameObject go in SceneObjects ().ToList ()) {
 				go.destroyed = true;
 				foreach (Component c in go.components)
@@ -206,9 +227,11 @@ namespace UnityEngine
 
 		internal static void Awake (Component c)
 		{
-			if (c is MonoBehaviour b && !b.awoken) {
+			if (c is MonoBehaviour b && !b.awoken && !loading) {
 				b.awoken = true;
 				Call (b, "Awake", null);
+				if (b.enabled)
+					Call (b, "OnEnable", null);
 			}
 		}
 

@@ -9,7 +9,17 @@ namespace UnityEngine
 		bool isEnabled = true;
 		internal bool awoken, started;
 
-		public bool enabled { get { return isEnabled; } set { isEnabled = value; } }
+		/// <summary>A woken script on an active object gets OnEnable or OnDisable when this changes.</summary>
+		public bool enabled {
+			get { return isEnabled; }
+			set {
+				if (isEnabled == value)
+					return;
+				isEnabled = value;
+				if (awoken && gameObject.activeInHierarchy)
+					Engine.Call ((MonoBehaviour)this, value ? "OnEnable" : "OnDisable", null);
+			}
+		}
 
 		internal override Component CloneFor (GameObject go)
 		{
@@ -45,17 +55,13 @@ namespace UnityEngine
 		}
 	}
 
-	public class YieldInstruction
-	{
-	}
-
-	public sealed class Coroutine : YieldInstruction
+	public sealed class Coroutine
 	{
 		internal bool done;
 	}
 
 	/// <summary>Waits in scaled time, so it never ends while Time.timeScale is 0.</summary>
-	public sealed class WaitForSeconds : YieldInstruction
+	public sealed class WaitForSeconds
 	{
 		internal readonly float seconds;
 

@@ -95,10 +95,6 @@ namespace UnityEngine
 		{
 		}
 
-		public GameObject () : this ("New Game Object")
-		{
-		}
-
 		internal GameObject (string name, bool inScene)
 		{
 			this.name = name;

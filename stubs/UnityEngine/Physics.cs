@@ -11,21 +11,25 @@ namespace UnityEngine
 		public bool enabled = true;
 		public bool isTrigger;
 
-		internal virtual Vector3 Center { get { return transform.position; } }
+		internal Vector3 Center { get { return transform.position; } }
 
 		internal virtual Vector3 Size { get { return Vector3.one; } }
 
 		internal bool Live { get { return this && enabled && gameObject.activeInHierarchy; } }
 
 		internal bool Moves { get { return this is CharacterController || GetComponentInParent<Rigidbody> () != null; } }
+
+		internal bool Dynamic {
+			get {
+				Rigidbody body = GetComponentInParent<Rigidbody> ();
+				return body != null && !body.isKinematic;
+			}
+		}
 	}
 
 	public class BoxCollider : Collider
 	{
-		public Vector3 center;
 		public Vector3 size = Vector3.one;
-
-		internal override Vector3 Center { get { return transform.position + transform.rotation * center; } }
 
 		internal override Vector3 Size { get { return size; } }
 	}
@@ -75,7 +79,7 @@ namespace UnityEngine
 				if (Intersect (origin, dir, c, out d) && d <= best) {
 					best = d;
 					found = true;
-					hitInfo = new RaycastHit { collider = c, distance = d, point = origin + dir * d };
+					hitInfo = new RaycastHit { collider = c, point = origin + dir * d };
 				}
 			}
 			return found;
@@ -132,7 +136,7 @@ namespace UnityEngine
 			for (int i = 0; i < live.Count; i++)
 				for (int j = i + 1; j < live.Count; j++) {
 					Collider a = live [i], b = live [j];
-					if (a.gameObject != b.gameObject && (a.Moves || b.Moves) && Overlap (a, b))
+					if (a.gameObject != b.gameObject && Meets (a, b) && Overlap (a, b))
 						now.Add ((a, b));
 				}
 			foreach (var pair in now.Where (p => !contacts.Contains (p)).ToList ())
@@ -142,6 +146,15 @@ namespace UnityEngine
 					Contact (pair.Item1, pair.Item2, false);
 			contacts.Clear ();
 			contacts.UnionWith (now);
+		}
+
+		/// <summary>Triggers and character controllers meet anything that moves; solid colliders need a
+		/// non-kinematic Rigidbody on one side, as in Unity.</summary>
+		static bool Meets (Collider a, Collider b)
+		{
+			if (a.isTrigger || b.isTrigger || a is CharacterController || b is CharacterController)
+				return a.Moves || b.Moves;
+			return a.Dynamic || b.Dynamic;
 		}
 
 		static void Contact (Collider a, Collider b, bool enter)
