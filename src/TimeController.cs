@@ -186,6 +186,7 @@ public class TimeController : MonoBehaviour
     {
         yield return new WaitForSeconds(2);
         GameObject.FindWithTag("MainCamera").GetComponent<GameDialogs>().Dia_Success();
+        Time.timeScale = 0;
     }
 
 }

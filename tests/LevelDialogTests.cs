@@ -198,4 +198,19 @@ public class LevelDialogTests
 		Assert.False (level.Buttons ["pause"].activeSelf);
 		SmallScene.NoErrors ();
 	}
+
+	[Fact]
+	public void KillTargetPaysSuccessOnceAndStopsTheClock ()
+	{
+		Level3 level = Play.Level3 ();
+		Engine.Step ();
+		TimeController.enemyCounter = 1;
+		Assert.True (Engine.StepUntil (() => level.Success.activeSelf, 200));
+		Assert.Equal (100, PlayerPrefs.GetInt ("myCash"));
+		level.Camera.GetComponent<TimeController> ().timeToCompleteLevel = 0.5f;
+		Play.Seconds (1);
+		Assert.Equal (100, PlayerPrefs.GetInt ("myCash"));
+		Assert.False (level.TimesUp.activeSelf);
+		SmallScene.NoErrors ();
+	}
 }
