@@ -42,9 +42,8 @@ public class GamePlayButtons : MonoBehaviour {
                     button_main.SetActive(false);
                     button_res.SetActive(false);
                     button_rest.SetActive(false);
-                    // This branch restores time but leaves the audio volume at zero; only the
-                    // resume button sets it back to 1.
                     Time.timeScale = 1;
+                    AudioListener.volume = 1;
                     isGamePaused = false;
                     print("paused not started"); 
                     GameObject.FindWithTag("Player").GetComponent<FPSInputController>().enabled = true;

@@ -97,4 +97,15 @@ public class GamePlayButtonsTests
 		Assert.Equal (2, Application.loadedLevel);
 		Assert.DoesNotContain (Engine.Log, l => l.StartsWith ("Error: "));
 	}
+
+	[Fact]
+	public void ClosingThePauseMenuWithThePauseButtonTurnsTheSoundBackOn ()
+	{
+		Build ();
+		Tap (pause);
+		Assert.Equal (0, AudioListener.volume);
+		Tap (pause);
+		Paused (false);
+		Assert.Equal (1, AudioListener.volume);
+	}
 }
