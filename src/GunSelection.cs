@@ -122,14 +122,13 @@ public class GunSelection : MonoBehaviour {
 
             
         }
-        // The lock panel is hidden once the shown gun is unlocked but never shown again in this
-        // script.
+        // The lock panel shows while the shown gun is locked.
         if (PlayerPrefs.GetInt("Gun" + temp) == 1)
         {
             Locked.SetActive(false);
             IscurrentGunLocked = false;
         }
-        else { IscurrentGunLocked = true; }
+        else { Locked.SetActive(true); IscurrentGunLocked = true; }
 
         
 		

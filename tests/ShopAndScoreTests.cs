@@ -109,4 +109,18 @@ public class ShopAndScoreTests
 		Engine.Step ();
 		Assert.Equal (2, Application.loadedLevel);
 	}
+
+	[Fact]
+	public void LockPanelShowsWhileTheShownGunIsLocked ()
+	{
+		GunSelection shop = null;
+		Play.Fresh (n => shop = Shop (), 1);
+		Engine.Step ();
+		Assert.False (shop.Locked.activeSelf);
+		Tap (shop.right);
+		Assert.True (shop.Locked.activeSelf);
+		Tap (shop.left);
+		Assert.False (shop.Locked.activeSelf);
+		SmallScene.NoErrors ();
+	}
 }
