@@ -220,25 +220,22 @@ public class Hit_Body : AS_BulletHiter {
 		AddAudio(hit.point);
 		base.OnHit (hit, bullet);
 		Debug.Log ("hit name is = " + hit.collider.name);
-		// Each block fires on a matching tag or while the matching Hit_Head flag is set. While
-		// Hit_Head.head1 is true, a hit on any collider, even one with another tag, marks enemy 1.
-		if (hit.collider.gameObject.tag == "ene1" || Hit_Head.head1)
+		// Each block fires on its own tag only; Update turns Hit_Head flags into ene flags.
+		if (hit.collider.gameObject.tag == "ene1")
 		{
 			// obj keeps only the most recent collider. The coroutines read it after their delay,
 			// so a later hit during that wait changes which object they act on.
 			obj=hit.collider.gameObject;
 			ene1 = true;
 
-			// Any collider that reaches one of these blocks must carry a Status component.
-			// GetComponent returns null otherwise, and reading hp throws, which ends OnHit before
-			// the later tag checks run.
+			// Only colliders tagged eneN reach these blocks; each must carry a Status component.
 			if (hit.collider.gameObject.GetComponent<Status>().hp <= 1) {
 			}
 			Debug.Log("hit ene1");
 
 		}
 
-		if (hit.collider.gameObject.tag == "ene2" || Hit_Head.head2)
+		if (hit.collider.gameObject.tag == "ene2")
 
 		{
 			obj=hit.collider.gameObject;
@@ -248,7 +245,7 @@ public class Hit_Body : AS_BulletHiter {
 			Debug.Log ("hit ene2");
 
 		}
-		if (hit.collider.gameObject.tag == "ene3" || Hit_Head.head3)
+		if (hit.collider.gameObject.tag == "ene3")
 
 		{
 			obj=hit.collider.gameObject;
@@ -258,7 +255,7 @@ public class Hit_Body : AS_BulletHiter {
 			Debug.Log ("hit ene3");
 
 		}
-		if (hit.collider.gameObject.tag == "ene4" || Hit_Head.head4)
+		if (hit.collider.gameObject.tag == "ene4")
 
 		{
 			obj=hit.collider.gameObject;
@@ -268,7 +265,7 @@ public class Hit_Body : AS_BulletHiter {
 			Debug.Log ("hit ene4");
 
 		}
-		if (hit.collider.gameObject.tag == "ene5" || Hit_Head.head5)
+		if (hit.collider.gameObject.tag == "ene5")
 
 		{
 			obj=hit.collider.gameObject;
@@ -278,7 +275,7 @@ public class Hit_Body : AS_BulletHiter {
 			Debug.Log ("hit ene5");
 
 		}
-		if (hit.collider.gameObject.tag == "ene6" || Hit_Head.head6)
+		if (hit.collider.gameObject.tag == "ene6")
 
 		{
 			obj=hit.collider.gameObject;
@@ -288,7 +285,7 @@ public class Hit_Body : AS_BulletHiter {
 			Debug.Log ("hit ene6");
 
 		}
-		if (hit.collider.gameObject.tag == "ene7" || Hit_Head.head7)
+		if (hit.collider.gameObject.tag == "ene7")
 
 		{
 			obj=hit.collider.gameObject;
@@ -298,7 +295,7 @@ public class Hit_Body : AS_BulletHiter {
 			Debug.Log ("hit ene7");
 
 		}
-		if (hit.collider.gameObject.tag == "ene8" || Hit_Head.head8)
+		if (hit.collider.gameObject.tag == "ene8")
 
 		{
 			obj=hit.collider.gameObject;
@@ -308,7 +305,7 @@ public class Hit_Body : AS_BulletHiter {
 			Debug.Log ("hit ene8");
 
 		}
-		if (hit.collider.gameObject.tag == "ene9" || Hit_Head.head9)
+		if (hit.collider.gameObject.tag == "ene9")
 
 		{
 			obj=hit.collider.gameObject;
@@ -318,7 +315,7 @@ public class Hit_Body : AS_BulletHiter {
 			Debug.Log ("hit ene9");
 
 		}
-		if (hit.collider.gameObject.tag == "ene10" || Hit_Head.head10)
+		if (hit.collider.gameObject.tag == "ene10")
 
 		{
 			obj=hit.collider.gameObject;
@@ -328,7 +325,7 @@ public class Hit_Body : AS_BulletHiter {
 			Debug.Log ("hit ene10");
 
 		}
-		if (hit.collider.gameObject.tag == "ene11" || Hit_Head.head11)
+		if (hit.collider.gameObject.tag == "ene11")
 
 		{
 			obj=hit.collider.gameObject;
@@ -337,7 +334,7 @@ public class Hit_Body : AS_BulletHiter {
 			}
 			Debug.Log ("hit ene11");
 		}
-		if (hit.collider.gameObject.tag == "ene12" || Hit_Head.head12)
+		if (hit.collider.gameObject.tag == "ene12")
 
 		{
 			obj=hit.collider.gameObject;
@@ -347,7 +344,7 @@ public class Hit_Body : AS_BulletHiter {
 			Debug.Log ("hit ene12");
 
 		}
-		if (hit.collider.gameObject.tag == "ene13" || Hit_Head.head13)
+		if (hit.collider.gameObject.tag == "ene13")
 
 		{
 			obj=hit.collider.gameObject;
@@ -357,7 +354,7 @@ public class Hit_Body : AS_BulletHiter {
 			Debug.Log ("hit ene13");
 
 		}
-		if (hit.collider.gameObject.tag == "ene14" || Hit_Head.head14)
+		if (hit.collider.gameObject.tag == "ene14")
 
 		{
 			obj=hit.collider.gameObject;
@@ -367,7 +364,7 @@ public class Hit_Body : AS_BulletHiter {
 			Debug.Log ("hit ene14");
 
 		}
-		if (hit.collider.gameObject.tag == "ene15" || Hit_Head.head15)
+		if (hit.collider.gameObject.tag == "ene15")
 
 		{
 			obj=hit.collider.gameObject;
@@ -377,7 +374,7 @@ public class Hit_Body : AS_BulletHiter {
 			Debug.Log ("hit ene15");
 
 		}
-		if (hit.collider.gameObject.tag == "ene16" || Hit_Head.head16)
+		if (hit.collider.gameObject.tag == "ene16")
 
 		{
 			obj=hit.collider.gameObject;
@@ -387,7 +384,7 @@ public class Hit_Body : AS_BulletHiter {
 			Debug.Log ("hit ene16");
 
 		}
-		if (hit.collider.gameObject.tag == "ene17" || Hit_Head.head17)
+		if (hit.collider.gameObject.tag == "ene17")
 
 		{
 			obj=hit.collider.gameObject;
@@ -397,7 +394,7 @@ public class Hit_Body : AS_BulletHiter {
 			Debug.Log ("hit ene17");
 
 		}
-		if (hit.collider.gameObject.tag == "ene18" || Hit_Head.head18)
+		if (hit.collider.gameObject.tag == "ene18")
 
 		{
 			obj=hit.collider.gameObject;
@@ -407,7 +404,7 @@ public class Hit_Body : AS_BulletHiter {
 			Debug.Log ("hit ene18");
 
 		}
-		if (hit.collider.gameObject.tag == "ene19" || Hit_Head.head19)
+		if (hit.collider.gameObject.tag == "ene19")
 
 		{
 			obj=hit.collider.gameObject;
@@ -417,7 +414,7 @@ public class Hit_Body : AS_BulletHiter {
 			Debug.Log ("hit ene19");
 
 		}
-		if (hit.collider.gameObject.tag == "ene20" || Hit_Head.head20)
+		if (hit.collider.gameObject.tag == "ene20")
 
 		{
 			obj=hit.collider.gameObject;
@@ -427,7 +424,7 @@ public class Hit_Body : AS_BulletHiter {
 			Debug.Log ("hit ene20");
 
 		}
-		if (hit.collider.gameObject.tag == "ene21" || Hit_Head.head21)
+		if (hit.collider.gameObject.tag == "ene21")
 
 		{
 			obj=hit.collider.gameObject;
@@ -436,7 +433,7 @@ public class Hit_Body : AS_BulletHiter {
 			}
 			Debug.Log ("hit ene21");
 		}
-		if (hit.collider.gameObject.tag == "ene22" || Hit_Head.head22)
+		if (hit.collider.gameObject.tag == "ene22")
 
 		{
 			obj=hit.collider.gameObject;
@@ -446,7 +443,7 @@ public class Hit_Body : AS_BulletHiter {
 			Debug.Log ("hit ene22");
 
 		}
-		if (hit.collider.gameObject.tag == "ene23" || Hit_Head.head23)
+		if (hit.collider.gameObject.tag == "ene23")
 
 		{
 			obj=hit.collider.gameObject;
@@ -456,7 +453,7 @@ public class Hit_Body : AS_BulletHiter {
 			Debug.Log ("hit ene23");
 
 		}
-		if (hit.collider.gameObject.tag == "ene24" || Hit_Head.head24)
+		if (hit.collider.gameObject.tag == "ene24")
 
 		{
 			obj=hit.collider.gameObject;
@@ -466,7 +463,7 @@ public class Hit_Body : AS_BulletHiter {
 			Debug.Log ("hit ene24");
 
 		}
-		if (hit.collider.gameObject.tag == "ene25" || Hit_Head.head25)
+		if (hit.collider.gameObject.tag == "ene25")
 
 		{
 			obj=hit.collider.gameObject;
@@ -476,7 +473,7 @@ public class Hit_Body : AS_BulletHiter {
 			Debug.Log ("hit ene25");
 
 		}
-		if (hit.collider.gameObject.tag == "ene26" || Hit_Head.head26)
+		if (hit.collider.gameObject.tag == "ene26")
 
 		{
 			obj=hit.collider.gameObject;
@@ -486,7 +483,7 @@ public class Hit_Body : AS_BulletHiter {
 			Debug.Log ("hit ene26");
 
 		}
-		if (hit.collider.gameObject.tag == "ene27" || Hit_Head.head27)
+		if (hit.collider.gameObject.tag == "ene27")
 
 		{
 			obj=hit.collider.gameObject;
@@ -496,7 +493,7 @@ public class Hit_Body : AS_BulletHiter {
 			Debug.Log ("hit ene27");
 
 		}
-		if (hit.collider.gameObject.tag == "ene28" || Hit_Head.head28)
+		if (hit.collider.gameObject.tag == "ene28")
 
 		{
 			obj=hit.collider.gameObject;
@@ -506,7 +503,7 @@ public class Hit_Body : AS_BulletHiter {
 			Debug.Log ("hit ene28");
 
 		}
-		if (hit.collider.gameObject.tag == "ene29" || Hit_Head.head29)
+		if (hit.collider.gameObject.tag == "ene29")
 
 		{
 			obj=hit.collider.gameObject;
@@ -516,7 +513,7 @@ public class Hit_Body : AS_BulletHiter {
 			Debug.Log ("hit ene29");
 
 		}
-		if (hit.collider.gameObject.tag == "ene30" || Hit_Head.head30)
+		if (hit.collider.gameObject.tag == "ene30")
 
 		{
 			obj=hit.collider.gameObject;
@@ -526,7 +523,7 @@ public class Hit_Body : AS_BulletHiter {
 			Debug.Log ("hit ene30");
 
 		}
-		if (hit.collider.gameObject.tag == "ene31" || Hit_Head.head31)
+		if (hit.collider.gameObject.tag == "ene31")
 
 		{
 			obj=hit.collider.gameObject;
@@ -535,7 +532,7 @@ public class Hit_Body : AS_BulletHiter {
 			}
 			Debug.Log ("hit ene31");
 		}
-		if (hit.collider.gameObject.tag == "ene32" || Hit_Head.head32)
+		if (hit.collider.gameObject.tag == "ene32")
 
 		{
 			obj=hit.collider.gameObject;
@@ -545,7 +542,7 @@ public class Hit_Body : AS_BulletHiter {
 			Debug.Log ("hit ene32");
 
 		}
-		if (hit.collider.gameObject.tag == "ene33" || Hit_Head.head33)
+		if (hit.collider.gameObject.tag == "ene33")
 
 		{
 			obj=hit.collider.gameObject;
@@ -555,7 +552,7 @@ public class Hit_Body : AS_BulletHiter {
 			Debug.Log ("hit ene33");
 
 		}
-		if (hit.collider.gameObject.tag == "ene34" || Hit_Head.head34)
+		if (hit.collider.gameObject.tag == "ene34")
 
 		{
 			obj=hit.collider.gameObject;
@@ -565,7 +562,7 @@ public class Hit_Body : AS_BulletHiter {
 			Debug.Log ("hit ene34");
 
 		}
-		if (hit.collider.gameObject.tag == "ene35" || Hit_Head.head35)
+		if (hit.collider.gameObject.tag == "ene35")
 
 		{
 			obj=hit.collider.gameObject;
@@ -575,7 +572,7 @@ public class Hit_Body : AS_BulletHiter {
 			Debug.Log ("hit ene35");
 
 		}
-		if (hit.collider.gameObject.tag == "ene36" || Hit_Head.head36)
+		if (hit.collider.gameObject.tag == "ene36")
 
 		{
 			obj=hit.collider.gameObject;
@@ -585,7 +582,7 @@ public class Hit_Body : AS_BulletHiter {
 			Debug.Log ("hit ene36");
 
 		}
-		if (hit.collider.gameObject.tag == "ene37" || Hit_Head.head37)
+		if (hit.collider.gameObject.tag == "ene37")
 
 		{
 			obj=hit.collider.gameObject;
@@ -595,7 +592,7 @@ public class Hit_Body : AS_BulletHiter {
 			Debug.Log ("hit ene37");
 
 		}
-		if (hit.collider.gameObject.tag == "ene38" || Hit_Head.head38)
+		if (hit.collider.gameObject.tag == "ene38")
 
 		{
 			obj=hit.collider.gameObject;
@@ -605,7 +602,7 @@ public class Hit_Body : AS_BulletHiter {
 			Debug.Log ("hit ene38");
 
 		}
-		if (hit.collider.gameObject.tag == "ene39" || Hit_Head.head39)
+		if (hit.collider.gameObject.tag == "ene39")
 
 		{
 			obj=hit.collider.gameObject;
@@ -615,7 +612,7 @@ public class Hit_Body : AS_BulletHiter {
 			Debug.Log ("hit ene39");
 
 		}
-		if (hit.collider.gameObject.tag == "ene40" || Hit_Head.head40)
+		if (hit.collider.gameObject.tag == "ene40")
 
 		{
 			obj=hit.collider.gameObject;

@@ -124,4 +124,19 @@ public class SniperHitTests
 		Assert.Equal (0, Time.timeScale);
 		SmallScene.NoErrors ();
 	}
+
+	[Fact]
+	public void AfterAHeadShotTheHealthBoxAndTrafficStillTakeHits ()
+	{
+		Build ();
+		Fire (head.transform.position);
+		Assert.True (Hit_Head.head1);
+		Fire (healthBox.transform.position);
+		Assert.True (healthButton.activeSelf);
+		Fire (car.transform.GetChild (0).position);
+		Assert.False (car.GetComponent<CharterScript1> ().enabled);
+		Play.Seconds (2);
+		Assert.True (failed.activeSelf);
+		SmallScene.NoErrors ();
+	}
 }
