@@ -96,7 +96,7 @@ public class VehicleCollisionDetecter : MonoBehaviour {
 				// to traficCars[0].
 				tag = col.collider.GetComponentInParent<charterscript2> ().tag;
 				print ("trafic car collided" + tag);
-				StartCoroutine ("addCharterScripttoTraficCar");
+				StartCoroutine ("addCharterScripttoTraficCar", tag);
 
 			}
 				else if (col.collider.tag == "Enemy") 
@@ -218,11 +218,10 @@ public class VehicleCollisionDetecter : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// The tag field is read only after the three seconds, so if a second traffic car is hit in
-	/// between, the latest hit decides which car is re-enabled.
+	/// Each hit passes its own car number, so every stopped car drives on three seconds after its hit.
 	/// </summary>
-	IEnumerator addCharterScripttoTraficCar(){
+	IEnumerator addCharterScripttoTraficCar(int car){
 		yield return new WaitForSeconds (3f);
-		traficCars [tag - 1].GetComponent<charterscript2> ().enabled = true;
+		traficCars [car - 1].GetComponent<charterscript2> ().enabled = true;
 	}
 }

@@ -150,4 +150,29 @@ public class CarMissionTests
 		Assert.True (dialogs.failed.activeSelf);
 		SmallScene.NoErrors ();
 	}
+
+	[Fact]
+	public void TrafficCarsHitInTurnEachDriveOnThreeSecondsAfterTheirOwnHit ()
+	{
+		CarLevel ();
+		charterscript2[] drives = new charterscript2[2];
+		detecter.traficCars = new GameObject[2];
+		for (int i = 0; i < 2; i++) {
+			GameObject traffic = detecter.traficCars [i] = SmallScene.Make ("traffic " + i, new Vector3 (20 + 20 * i, 0, 0));
+			drives [i] = traffic.AddComponent<charterscript2> ();
+			drives [i].pathsGiven = SmallScene.Path (traffic.transform.position, 50);
+			drives [i].tag = i + 1;
+			SmallScene.Box ("traffic body", traffic.transform.position, "car").transform.parent = traffic.transform;
+		}
+		Engine.Step ();
+		DriveTo (drives [0].transform.position);
+		Play.Seconds (1);
+		DriveTo (drives [1].transform.position);
+		Play.Seconds (2);
+		Assert.True (drives [0].enabled);
+		Assert.False (drives [1].enabled);
+		Play.Seconds (1);
+		Assert.True (drives [1].enabled);
+		SmallScene.NoErrors ();
+	}
 }
