@@ -7,10 +7,9 @@ public class gernatee : MonoBehaviour {
 	public GameObject clone;
 	public static bool geernadestart;
 	/// <summary>
-	/// Static, so while it is true no other gernatee instance starts its own countdown. Start
-	/// clears it again.
+	/// Per grenade, so each gernatee runs its own countdown once.
 	/// </summary>
-	public static bool chunkstart = false;
+	public bool chunkstart = false;
 	public AudioClip blast;
 
 	// Use this for initialization

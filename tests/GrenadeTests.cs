@@ -52,4 +52,34 @@ public class GrenadeTests
 		Assert.False (thrown.activeSelf);
 		SmallScene.NoErrors ();
 	}
+
+	[Fact]
+	public void TwoGrenadesThrownWithinThreeSecondsEachBlastOnce ()
+	{
+		Play.Fresh (n => { }, 5);
+		GameObject grenade = Engine.Prefab ("gernade");
+		grenade.AddComponent<AudioSource> ();
+		gernatee blast = grenade.AddComponent<gernatee> ();
+		blast.chunks = Engine.Prefab ("blast");
+		blast.blast = new AudioClip ();
+		GameObject thrower = SmallScene.Make ("thrower");
+		thrower.AddComponent<excavatorselectionscript> ();
+		cuberorate grenades = thrower.AddComponent<cuberorate> ();
+		grenades.cube = SmallScene.Make ("cube");
+		grenades.countgernade = SmallScene.Make ("count").AddComponent<TextMesh> ();
+		grenades.gernad = grenade;
+		grenades.gernade_Total_value = 2;
+		grenades.gernadepos1 = SmallScene.Make ("pos 1", new Vector3 (10, 0, 0));
+		Engine.Step ();
+
+		thrower.SendMessageUpwards ("gernade");
+		GameObject first = grenades.clone;
+		Play.Seconds (1);
+		thrower.SendMessageUpwards ("gernade");
+		GameObject second = grenades.clone;
+		Play.Seconds (1.7f);
+		Assert.Single (first.GetComponent<AudioSource> ().oneShots);
+		Assert.Single (second.GetComponent<AudioSource> ().oneShots);
+		SmallScene.NoErrors ();
+	}
 }
