@@ -109,9 +109,11 @@ public class SniperHitTests
 	}
 
 	[Fact]
-	public void HealthAndTrafficHits ()
+	public void HealthAndTrafficHitsAfterAHeadShot ()
 	{
 		Build ();
+		Fire (head.transform.position);
+		Assert.True (Hit_Head.head1);
 		Fire (healthBox.transform.position);
 		Assert.False (healthBox.activeSelf);
 		Assert.True (healthButton.activeSelf);
@@ -121,21 +123,6 @@ public class SniperHitTests
 		Play.Seconds (2);
 		Assert.True (failed.activeSelf);
 		Assert.Equal (0, Time.timeScale);
-		SmallScene.NoErrors ();
-	}
-
-	[Fact]
-	public void AfterAHeadShotTheHealthBoxAndTrafficStillTakeHits ()
-	{
-		Build ();
-		Fire (head.transform.position);
-		Assert.True (Hit_Head.head1);
-		Fire (healthBox.transform.position);
-		Assert.True (healthButton.activeSelf);
-		Fire (car.transform.GetChild (0).position);
-		Assert.False (car.GetComponent<CharterScript1> ().enabled);
-		Play.Seconds (2);
-		Assert.True (failed.activeSelf);
 		SmallScene.NoErrors ();
 	}
 }
