@@ -68,7 +68,7 @@ public class DetectEnemyNumTests
 		Assert.True (Engine.StepUntil (() => !other.GetComponent<charterscript2> ().enabled, 200));
 		Assert.Equal (3, DetectEnemyNum.enemyTag);
 		Assert.True (enemyDetector.canPunch);
-		Assert.True (other.GetComponent<Animation> ().IsPlaying ("idle"));
+		Assert.Equal ("idle", other.GetComponent<Animation> ().current);
 		float z = other.transform.position.z;
 		Engine.Step (10);
 		Assert.Equal (z, other.transform.position.z);
@@ -82,7 +82,7 @@ public class DetectEnemyNumTests
 		Build ("police");
 		bar2.playerHealth = true;
 		enemyDetector.aniController = false;
-		Assert.True (Engine.StepUntil (() => hero.GetComponent<Animation> ().IsPlaying ("kick"), 200));
+		Assert.True (Engine.StepUntil (() => hero.GetComponent<Animation> ().current == "kick", 200));
 		Assert.True (enemyDetector.aniController);
 		Assert.False (bar2.playerHealth);
 		Assert.Equal ("police", other.tag);
@@ -92,7 +92,7 @@ public class DetectEnemyNumTests
 		Assert.True (DetectEnemyNum.hasEscaped);
 		Assert.True (GameObject.Find ("Main Camera").GetComponent<Tar2> ().calls > 0);
 		Assert.True (ene5.GetComponent<charterscript2> ().enabled);
-		Assert.True (ene5.GetComponent<Animation> ().IsPlaying ("walk"));
+		Assert.Equal ("walk", ene5.GetComponent<Animation> ().current);
 		Assert.DoesNotContain (Engine.Log, l => l.StartsWith ("Error: "));
 	}
 }

@@ -28,7 +28,7 @@ public class GrenadeTests
 		GameObject zombie = SmallScene.Make ("zombie");
 		zombie.AddComponent<Animation> ();
 		zombie.AddComponent<charterscript5> ().pathsGiven = SmallScene.Path (Vector3.zero, 30);
-		Assert.True (Engine.StepUntil (() => zombie.GetComponent<Animation> ().IsPlaying ("attack"), 1000));
+		Assert.True (Engine.StepUntil (() => zombie.GetComponent<Animation> ().current == "attack", 1000));
 		Assert.Equal ("1", grenades.countgernade.text);
 
 		thrower.SendMessageUpwards ("gernade");

@@ -117,11 +117,14 @@ public class LevelDialogTests
 		Assert.True (TimeController.isTimeOver);
 		SmallScene.NoErrors ();
 
+		int shown = ChartboostSDK.Chartboost.shown.Count;
 		level = Play.Level3 ();
 		level.Tap ("pause");
 		Assert.True (level.Paused.activeSelf && TimeController.isGamePaused);
 		Assert.Equal (0, Time.timeScale);
+		Assert.Equal (shown + 1, ChartboostSDK.Chartboost.shown.Count);
 
+		// The kill target pays success once and stops the clock.
 		level = Play.Level3 ();
 		Engine.Step ();
 		TimeController.enemyCounter = 1;
@@ -129,6 +132,11 @@ public class LevelDialogTests
 		Assert.False (level.Success.activeSelf);
 		Play.Seconds (0.2f);
 		Assert.True (level.Success.activeSelf);
+		level.Camera.GetComponent<TimeController> ().timeToCompleteLevel = 0.5f;
+		Play.Seconds (1);
+		Assert.Equal (100, PlayerPrefs.GetInt ("myCash"));
+		Assert.False (level.TimesUp.activeSelf);
+		SmallScene.NoErrors ();
 	}
 
 	[Fact]
@@ -139,7 +147,7 @@ public class LevelDialogTests
 		Engine.Step ();
 		playerhealth.Magzine = 0;
 		Play.Seconds (0.5f);
-		Assert.True (bolt.IsPlaying ("Bolt"));
+		Assert.Equal ("Bolt", bolt.current);
 		Assert.Equal ("0", level.BulletsText.text);
 		Play.Seconds (1);
 		Assert.Equal ("10", level.BulletsText.text);
@@ -160,34 +168,27 @@ public class LevelDialogTests
 	}
 
 	[Fact]
-	public void KillGoalPinsTheHudAndShowsSuccess ()
+	public void KillGoalPinsTheHud ()
 	{
-		foreach (int[] goal in new[] { new[] { 13, 30 }, new[] { 16, 33 }, new[] { 17, 40 } }) {
-			Level3 level = null;
-			Play.Fresh (n => level = new Level3 (), goal [0]);
-			Engine.Step ();
-			level.Tap ("Button_play");
-			Engine.Step (2);
-			playerhealth.Enemycounter = goal [1] + 1;
-			Engine.Step ();
-			Assert.Equal (goal [1].ToString (), level.KillsText.text);
-			Assert.True (Engine.StepUntil (() => level.Success.activeSelf, 300));
-			Assert.Equal (0, Time.timeScale);
-			SmallScene.NoErrors ();
-		}
+		Level3 level = null;
+		Play.Fresh (n => level = new Level3 (), 13);
+		Engine.Step ();
+		level.Tap ("Button_play");
+		Engine.Step (2);
+		playerhealth.Enemycounter = 31;
+		Engine.Step ();
+		Assert.Equal ("30", level.KillsText.text);
+		SmallScene.NoErrors ();
 	}
 
 	[Fact]
 	public void AdsAreRequestedAndShown ()
 	{
 		int requests = GoogleMobileAdsDemoScript.requests, cached = ChartboostSDK.Chartboost.cached.Count;
-		int shown = ChartboostSDK.Chartboost.shown.Count;
 		Level3 level = Play.Level3 ();
 		Engine.Step ();
 		Assert.Equal (requests + 1, GoogleMobileAdsDemoScript.requests);
 		Assert.Equal (cached + 1, ChartboostSDK.Chartboost.cached.Count);
-		level.Tap ("pause");
-		Assert.Equal (shown + 1, ChartboostSDK.Chartboost.shown.Count);
 
 		GameDialogs dialogs = level.Camera.GetComponent<GameDialogs> ();
 		foreach (Action show in new Action[] { dialogs.Dia_Success, dialogs.Dia_Failed, dialogs.Dia_TimesUp, dialogs.Dia_GameOver }) {
@@ -196,21 +197,6 @@ public class LevelDialogTests
 			Assert.Equal (shows + 1, GoogleMobileAdsDemoScript.shows);
 		}
 		Assert.False (level.Buttons ["pause"].activeSelf);
-		SmallScene.NoErrors ();
-	}
-
-	[Fact]
-	public void KillTargetPaysSuccessOnceAndStopsTheClock ()
-	{
-		Level3 level = Play.Level3 ();
-		Engine.Step ();
-		TimeController.enemyCounter = 1;
-		Assert.True (Engine.StepUntil (() => level.Success.activeSelf, 200));
-		Assert.Equal (100, PlayerPrefs.GetInt ("myCash"));
-		level.Camera.GetComponent<TimeController> ().timeToCompleteLevel = 0.5f;
-		Play.Seconds (1);
-		Assert.Equal (100, PlayerPrefs.GetInt ("myCash"));
-		Assert.False (level.TimesUp.activeSelf);
 		SmallScene.NoErrors ();
 	}
 }

@@ -40,7 +40,7 @@ public class MissileTests
 		Assert.False (parts.gameObject.activeSelf);
 		Assert.False (enemy.GetComponent<charterscript2> ().enabled);
 		Assert.False (enemy.GetComponent<BoxCollider> ().enabled);
-		Assert.True (enemy.transform.GetChild (5).GetComponent<Animation> ().IsPlaying ("death"));
+		Assert.Equal ("death", enemy.transform.GetChild (5).GetComponent<Animation> ().current);
 		Assert.Equal (1, Count ("blast(Clone)"));
 		Play.Seconds (3);
 		Assert.True (enemy == null);
@@ -60,13 +60,13 @@ public class MissileTests
 
 		Fire (level, enemy);
 		Assert.Equal (1, playerhealth.Enemycounter);
-		Assert.True (enemy.GetComponent<Animation> ().IsPlaying ("death"));
+		Assert.Equal ("death", enemy.GetComponent<Animation> ().current);
 		Assert.False (enemy.GetComponent<BoxCollider> ().enabled);
 		Fire (level, enemy);
 		Assert.Equal (1, playerhealth.Enemycounter);
 		Fire (level, dog);
 		Assert.True (DogController.deathcheck);
-		Assert.True (dog.GetComponent<Animation> ().IsPlaying ("death"));
+		Assert.Equal ("death", dog.GetComponent<Animation> ().current);
 		Assert.False (dog.GetComponent<BoxCollider> ().enabled);
 		Assert.Equal (1, playerhealth.Enemycounter);
 		Play.Seconds (3);

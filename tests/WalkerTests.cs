@@ -18,7 +18,7 @@ public class WalkerTests
 		walk.btns = SmallScene.Make ("buttons");
 		walk.btns.SetActive (false);
 
-		Assert.True (Engine.StepUntil (() => zombie.GetComponent<Animation> ().IsPlaying ("attack"), 500));
+		Assert.True (Engine.StepUntil (() => zombie.GetComponent<Animation> ().current == "attack", 500));
 		Vector3 stopped = zombie.transform.position;
 		Play.Seconds (1);
 		Assert.Equal ("idle", zombie.GetComponent<Animation> ().current);

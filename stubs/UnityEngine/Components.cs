@@ -21,11 +21,6 @@ namespace UnityEngine
 
 		public bool isPlaying { get { return playing != null; } }
 
-		public bool IsPlaying (string name)
-		{
-			return playing == name;
-		}
-
 		public AnimationState this [string name] {
 			get {
 				AnimationState s;
