@@ -109,6 +109,13 @@ public class herohealth : MonoBehaviour
 				heroattack.enemykilled8 = true;
 				heroattack.enemykilled9 = true;
 				heroattack.enemykilled10 = true;
+				heroattack.enemykilled11 = true;
+				heroattack.enemykilled12 = true;
+				heroattack.enemykilled13 = true;
+				heroattack.enemykilled14 = true;
+				heroattack.enemykilled15 = true;
+				heroattack.enemykilled16 = true;
+				heroattack.enemykilled21 = true;
 				lifeEnd = true;
 				StartCoroutine("lvlfailed");
 			}

@@ -6,11 +6,11 @@ using Xunit;
 public class MeleeTests
 {
 	GameObject camera, hero, success, failed, punchBtn;
-	readonly GameObject[] enemies = new GameObject[11];
+	readonly GameObject[] enemies = new GameObject[17];
 	readonly GameObject[] lives = new GameObject[7];
 	readonly Material grey = new Material ();
 
-	/// <summary>Level 3: the hero, the camera with the dialogs and herohealth, and Enemy1..Enemy10 with
+	/// <summary>Level 3: the hero, the camera with the dialogs and herohealth, and Enemy1..Enemy16 with
 	/// their attackingN; only the slots given are in the scene (at the given spots), the rest wait switched off.</summary>
 	void Build (params (int slot, Vector3 at)[] live)
 	{
@@ -53,7 +53,7 @@ public class MeleeTests
 			health.joystick = attack.joystick2;
 			health.MainCamera = camera;
 
-			for (int slot = 1; slot <= 10; slot++) {
+			for (int slot = 1; slot <= 16; slot++) {
 				GameObject enemy = enemies [slot] = SmallScene.Make ("Enemy " + slot, Vector3.zero, null, false);
 				enemy.tag = "Enemy";
 				foreach (var l in live.Where (l => l.slot == slot))
@@ -131,6 +131,23 @@ public class MeleeTests
 		Assert.All (lives, l => Assert.Same (grey, l.GetComponent<Renderer> ().material));
 		Assert.Equal ("death", hero.GetComponent<Animation> ().current);
 		Assert.Equal (0, Time.timeScale);
+		SmallScene.NoErrors (true);
+	}
+
+	[Theory]
+	[InlineData (11)]
+	[InlineData (12)]
+	[InlineData (13)]
+	[InlineData (14)]
+	[InlineData (15)]
+	[InlineData (16)]
+	public void TheDeadHeroStaysDownWhicheverSlotStruckHim (int slot)
+	{
+		// attacking11..16 strike from under 0.4 units.
+		Build ((slot, new Vector3 (0, 0, 0.3f)));
+		Assert.True (Engine.StepUntil (() => failed.activeSelf, 2000));
+		Assert.Equal (15, herohealth.lifecount);
+		Assert.Equal ("death", hero.GetComponent<Animation> ().current);
 		SmallScene.NoErrors (true);
 	}
 }
