@@ -500,8 +500,7 @@ public class heroattack : MonoBehaviour {
                 Enemy5.transform.GetChild(1).gameObject.GetComponent<Renderer>().material = theNewMaterial;
                 Enemy5.transform.GetChild(2).gameObject.GetComponent<Renderer>().material = theNewMaterial;
                 Enemy5.gameObject.GetComponent<BoxCollider>().enabled = false;
-				// This death branch has no CharterScript line. Only the collider and the
-				// CharacterController are turned off here.
+                Enemy5.gameObject.GetComponent<CharterScript>().enabled = false;
 				Enemy5.gameObject.GetComponent<CharacterController>().enabled = false;
                 Enemy5.transform.GetComponent<Animation>().CrossFade("death");
 

@@ -134,6 +134,26 @@ public class MeleeTests
 		SmallScene.NoErrors (true);
 	}
 
+	[Fact]
+	public void Enemy5StopsWalkingWhenItDies ()
+	{
+		// Enemy5 guards its post in front of the hero; the taller Enemy6 behind the hero fills its
+		// sight, so Enemy5 hands over to its walker.
+		Build ((5, new Vector3 (0, 0, 0.7f)), (6, new Vector3 (0, 0, -0.7f)));
+		enemies [6].GetComponent<BoxCollider> ().size = new Vector3 (1, 3, 1);
+		enemies [5].GetComponent<CharterScript> ().pathsGiven = SmallScene.Path (enemies [5].transform.position, 0);
+		Engine.Step (2);
+		Assert.True (enemies [5].GetComponent<CharterScript> ().enabled);
+		Punch ();
+		Punch ();
+		Punch ();
+		Engine.Step (2);
+		Assert.Equal ("death", enemies [5].GetComponent<Animation> ().current);
+		Assert.False (enemies [5].GetComponent<CharterScript> ().enabled);
+		Assert.Equal (1, heroattack.EnemyCount);
+		SmallScene.NoErrors (true);
+	}
+
 	[Theory]
 	[InlineData (11)]
 	[InlineData (12)]
