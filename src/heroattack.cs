@@ -800,6 +800,35 @@ public class heroattack : MonoBehaviour {
             }
         }
 
+		if (eneCounter16 == 1)
+        {
+            Enemy16.transform.GetChild(0).gameObject.GetComponent<Renderer>().material = theNewMaterial;
+
+        }
+        if (eneCounter16 == 2)
+        {
+            Enemy16.transform.GetChild(1).gameObject.GetComponent<Renderer>().material = theNewMaterial;
+        }
+        if (eneCounter16 == 3)
+        {
+            eneCounter16 = 5;
+            if (!b_death16)
+            {
+                enemykilled16 = true;
+                Enemy16.transform.GetChild(0).gameObject.GetComponent<Renderer>().material = theNewMaterial;
+                Enemy16.transform.GetChild(1).gameObject.GetComponent<Renderer>().material = theNewMaterial;
+                Enemy16.transform.GetChild(2).gameObject.GetComponent<Renderer>().material = theNewMaterial;
+                Enemy16.gameObject.GetComponent<BoxCollider>().enabled = false;
+                Enemy16.gameObject.GetComponent<CharterScript>().enabled = false;
+				Enemy16.gameObject.GetComponent<CharacterController>().enabled = false;
+                Enemy16.transform.GetComponent<Animation>().CrossFade("death");
+
+                StartCoroutine("enemyDeath16");
+                EnemyCount += 1;
+                b_death16 = true;
+            }
+        }
+
 
 		// Three rays of length 0.5 are cast from raycube, facing front, right and left, each moved
 		// by its own offset. Each ray fills one target slot that the attack coroutines read.
@@ -1336,6 +1365,22 @@ public class heroattack : MonoBehaviour {
                 GetComponent<AudioSource>().PlayOneShot(hitsound3);
             }
         }
+        if (Enemy16)
+        {
+
+            if (Enemy == Enemy16 || Enemy_2 == Enemy16 || Enemy_3 == Enemy16)
+            {
+                MainCamera.SendMessageUpwards("Fighting");
+                transform.LookAt(Enemy16.transform.position);
+                Enemy16.transform.GetComponent<Animation>().CrossFade("hit");
+                attacking16.firstattack = true;
+                yield return new WaitForSeconds(0.4f);
+                Enemy16.transform.GetComponent<Animation>().CrossFade("idle");
+                eneCounter16++;
+                GetComponent<AudioSource>().clip = hitsound3;
+                GetComponent<AudioSource>().PlayOneShot(hitsound3);
+            }
+        }
        
 		// Re-enables the buttons. The counters are always in range here, so the buttons always
 		// come back once the coroutine gets this far.
@@ -1676,6 +1721,21 @@ public class heroattack : MonoBehaviour {
                 yield return new WaitForSeconds(0.4f);
                 Enemy15.transform.GetComponent<Animation>().CrossFade("idle");
                 eneCounter15++;
+                GetComponent<AudioSource>().clip = hitsound3;
+                GetComponent<AudioSource>().PlayOneShot(hitsound3);
+            }
+        }
+        if (Enemy16)
+        {
+            if (Enemy == Enemy16 || Enemy_2 == Enemy16 || Enemy_3 == Enemy16)
+            {
+                MainCamera.SendMessageUpwards("Fighting");
+                transform.LookAt(Enemy16.transform.position);
+                Enemy16.transform.GetComponent<Animation>().CrossFade("hit");
+                attacking16.firstattack = true;
+                yield return new WaitForSeconds(0.4f);
+                Enemy16.transform.GetComponent<Animation>().CrossFade("idle");
+                eneCounter16++;
                 GetComponent<AudioSource>().clip = hitsound3;
                 GetComponent<AudioSource>().PlayOneShot(hitsound3);
             }

@@ -154,6 +154,24 @@ public class MeleeTests
 		SmallScene.NoErrors (true);
 	}
 
+	[Fact]
+	public void ThreeHitsKillEnemy16 ()
+	{
+		// Enemy16 strikes from under 0.4 units; its slim box stays in the hero's 0.5 reach there.
+		Build ((16, new Vector3 (0, 0, 0.35f)));
+		enemies [16].GetComponent<BoxCollider> ().size = new Vector3 (0.5f, 1, 0.5f);
+		Punch ();
+		hero.GetComponent<heroattack> ().kickButton ();
+		Assert.True (Engine.StepUntil (() => punchBtn.activeSelf, 500));
+		Punch ();
+		Engine.Step (2);
+		Assert.Equal (1, heroattack.EnemyCount);
+		Assert.Equal ("death", enemies [16].GetComponent<Animation> ().current);
+		Assert.False (enemies [16].GetComponent<attacking16> ().enabled);
+		Assert.False (enemies [16].GetComponent<BoxCollider> ().enabled);
+		SmallScene.NoErrors (true);
+	}
+
 	[Theory]
 	[InlineData (11)]
 	[InlineData (12)]
