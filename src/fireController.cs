@@ -1314,9 +1314,12 @@ public class fireController : MonoBehaviour {
 		    DogCounter++;
 		    if(DogCounter == 1)
 		    {
-				// Static flag in DogController, set before the death animation so that script can
-				// respond to the death.
-				DogController.deathcheck = true;
+				// Static flag of the hit dog's own controller class, set before the death animation
+				// so that script can respond to the death.
+				if(col.gameObject.GetComponent<DogController1>())
+					DogController1.deathcheck = true;
+				else
+					DogController.deathcheck = true;
 				col.gameObject.GetComponent<Animation>().CrossFade("death");
 				col.gameObject.GetComponent<CharterScript1>().enabled= false;
 				// With the collider off, later missiles pass through the dying dog. The dog is not

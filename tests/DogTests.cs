@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 16: a dog chases the player, pounces, empties the life bar and the level fails.</summary>
+/// <summary>Job 16: a dog chases the player, pounces, empties the life bar and the level fails; a missile (job 7) stops it.</summary>
 public class DogTests
 {
 	[Theory]
@@ -35,6 +35,45 @@ public class DogTests
 		Assert.True (bar.barstop);
 		Assert.True (Engine.StepUntil (() => level.Failed.activeSelf, 200));
 		Assert.Equal (0, Time.timeScale);
+		SmallScene.NoErrors (true);
+	}
+
+	/// <summary>A dog as fireController finds it: tagged Dog, with a box, its walker off and its controller.</summary>
+	static GameObject Dog<T> (Level3 level, Vector3 at) where T : Component
+	{
+		GameObject dog = SmallScene.Make ("Dog", at);
+		dog.tag = "Dog";
+		dog.AddComponent<Animation> ();
+		dog.AddComponent<BoxCollider> ().size = new Vector3 (2, 2, 2);
+		dog.AddComponent<CharterScript1> ().enabled = false;
+		typeof (T).GetField ("player").SetValue (dog.AddComponent<T> (), level.Player.transform);
+		return dog;
+	}
+
+	[Fact]
+	public void AShotDogController1DogStaysDownAndTheOtherDogRunsOn ()
+	{
+		// Level 5: a DogController1 dog ahead of the fighter, a DogController dog farther off.
+		Level3 level = null;
+		GameObject dog = null, other = null;
+		Play.Fresh (n => {
+			level = new Level3 ();
+			dog = Dog<DogController1> (level, new Vector3 (0, 0, 10));
+			other = Dog<DogController> (level, new Vector3 (-40, 0, 0));
+		}, 5);
+		Engine.Step ();
+		level.Tap ("Button_play");
+		level.Fighter.transform.LookAt (dog.transform);
+		level.Camera.GetComponent<TimeController> ().btn_Fire ();
+		Engine.Step (15);
+		Assert.Equal ("death", dog.GetComponent<Animation> ().current);
+		Vector3 fallen = dog.transform.position, far = other.transform.position;
+		Play.Seconds (4);
+		Assert.Equal ("death", dog.GetComponent<Animation> ().current);
+		Assert.True (Vector3.Distance (fallen, dog.transform.position) < 0.01f);
+		Assert.True (Vector3.Distance (far, other.transform.position) > 5);
+		Assert.False (bar.barstop);
+		Assert.False (level.Failed.activeSelf);
 		SmallScene.NoErrors (true);
 	}
 }
