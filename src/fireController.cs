@@ -266,6 +266,7 @@ public class fireController : MonoBehaviour {
 		    col.gameObject.tag = "done";
 		    // Kill count kept in playerhealth. Each enemy branch adds exactly one per death.
 		    playerhealth.Enemycounter += 1;
+		    SequenceController.newchk1 = true;
 		    // Hides the damaged part group so only the body plays the death animation.
 		    col.transform.GetChild(6).gameObject.SetActive(false);
 		    col.gameObject.GetComponent<AudioSource>().PlayOneShot(deadSound);
@@ -373,6 +374,7 @@ public class fireController : MonoBehaviour {
 		    if(enemyLifeCount3 == 3){
 			enemyLifeCount3 = 0;
 			playerhealth.Enemycounter += 1;
+			SequenceController.newchk4 = true;
 			col.gameObject.GetComponent<AudioSource>().PlayOneShot(deadSound);
 			col.transform.GetChild(2).gameObject.SetActive(false);
 			col.gameObject.GetComponent<charterscript2>().enabled = false;
@@ -511,6 +513,7 @@ public class fireController : MonoBehaviour {
 			enemyLifeCount9 = 0;
 			col.gameObject.tag = "done";
 			playerhealth.Enemycounter += 1;
+			SequenceController.newchk10 = true;
 			col.gameObject.GetComponent<AudioSource>().PlayOneShot(deadSound);
 			col.transform.GetChild(2).gameObject.SetActive(false);
 			col.gameObject.GetComponent<charterscript2>().enabled = false;

@@ -70,6 +70,36 @@ public class FirstKillTests
 	}
 
 	[Fact]
+	public void MissileKillsInTheOrder10_1_4WinTheKillOrderLevel ()
+	{
+		// Level 3 with the kill order, its middle enemy named Enemy 10 and its right one Enemy 4.
+		Level3 level = null;
+		Play.Fresh (n => {
+			level = new Level3 ();
+			for (int i = level.Ui.transform.childCount; i < 36; i++)
+				SmallScene.Make ("panel " + i, Vector3.zero, level.Ui.transform);
+			SmallScene.Make ("hud", Vector3.zero, level.Ui.transform.GetChild (35));
+			SmallScene.Make ("order").AddComponent<SequenceController> ().sniper = level.Sniper;
+			level.Enemies [1].name = "Enemy 10";
+			level.Enemies [1].AddComponent<gunparticles9> ().enabled = false;
+			level.Enemies [2].name = "Enemy 4";
+			level.Enemies [2].AddComponent<gunparticles3> ().enabled = false;
+		}, 3);
+		Engine.Step ();
+		level.Tap ("Button_play");
+		foreach (GameObject enemy in new[] { level.Enemies [1], level.Enemies [0], level.Enemies [2] })
+			for (int shot = 0; shot < 3; shot++) {
+				level.Fighter.transform.LookAt (enemy.transform);
+				level.Camera.GetComponent<TimeController> ().btn_Fire ();
+				Engine.Step (15);
+			}
+		Assert.Equal (3, playerhealth.Enemycounter);
+		Assert.True (Engine.StepUntil (() => level.Success.activeSelf, 300));
+		Assert.False (level.Failed.activeSelf);
+		SmallScene.NoErrors ();
+	}
+
+	[Fact]
 	public void MarkedTargetIsRemovedOnceItsEnemyIsHit ()
 	{
 		Play.Fresh (n => { }, 3);
