@@ -6,11 +6,11 @@ using Xunit;
 public class MeleeTests
 {
 	GameObject camera, hero, success, failed, punchBtn;
-	readonly GameObject[] enemies = new GameObject[11];
+	readonly GameObject[] enemies = new GameObject[17];
 	readonly GameObject[] lives = new GameObject[7];
 	readonly Material grey = new Material ();
 
-	/// <summary>Level 3: the hero, the camera with the dialogs and herohealth, and Enemy1..Enemy10 with
+	/// <summary>Level 3: the hero, the camera with the dialogs and herohealth, and Enemy1..Enemy16 with
 	/// their attackingN; only the slots given are in the scene (at the given spots), the rest wait switched off.</summary>
 	void Build (params (int slot, Vector3 at)[] live)
 	{
@@ -53,7 +53,7 @@ public class MeleeTests
 			health.joystick = attack.joystick2;
 			health.MainCamera = camera;
 
-			for (int slot = 1; slot <= 10; slot++) {
+			for (int slot = 1; slot <= 16; slot++) {
 				GameObject enemy = enemies [slot] = SmallScene.Make ("Enemy " + slot, Vector3.zero, null, false);
 				enemy.tag = "Enemy";
 				foreach (var l in live.Where (l => l.slot == slot))
@@ -131,6 +131,61 @@ public class MeleeTests
 		Assert.All (lives, l => Assert.Same (grey, l.GetComponent<Renderer> ().material));
 		Assert.Equal ("death", hero.GetComponent<Animation> ().current);
 		Assert.Equal (0, Time.timeScale);
+		SmallScene.NoErrors (true);
+	}
+
+	[Fact]
+	public void Enemy5StopsWalkingWhenItDies ()
+	{
+		// Enemy5 guards its post in front of the hero; the taller Enemy6 behind the hero fills its
+		// sight, so Enemy5 hands over to its walker.
+		Build ((5, new Vector3 (0, 0, 0.7f)), (6, new Vector3 (0, 0, -0.7f)));
+		enemies [6].GetComponent<BoxCollider> ().size = new Vector3 (1, 3, 1);
+		enemies [5].GetComponent<CharterScript> ().pathsGiven = SmallScene.Path (enemies [5].transform.position, 0);
+		Engine.Step (2);
+		Assert.True (enemies [5].GetComponent<CharterScript> ().enabled);
+		Punch ();
+		Punch ();
+		Punch ();
+		Engine.Step (2);
+		Assert.Equal ("death", enemies [5].GetComponent<Animation> ().current);
+		Assert.False (enemies [5].GetComponent<CharterScript> ().enabled);
+		Assert.Equal (1, heroattack.EnemyCount);
+		SmallScene.NoErrors (true);
+	}
+
+	[Fact]
+	public void ThreeHitsKillEnemy16 ()
+	{
+		// Enemy16 strikes from under 0.4 units; its slim box stays in the hero's 0.5 reach there.
+		Build ((16, new Vector3 (0, 0, 0.35f)));
+		enemies [16].GetComponent<BoxCollider> ().size = new Vector3 (0.5f, 1, 0.5f);
+		Punch ();
+		hero.GetComponent<heroattack> ().kickButton ();
+		Assert.True (Engine.StepUntil (() => punchBtn.activeSelf, 500));
+		Punch ();
+		Engine.Step (2);
+		Assert.Equal (1, heroattack.EnemyCount);
+		Assert.Equal ("death", enemies [16].GetComponent<Animation> ().current);
+		Assert.False (enemies [16].GetComponent<attacking16> ().enabled);
+		Assert.False (enemies [16].GetComponent<BoxCollider> ().enabled);
+		SmallScene.NoErrors (true);
+	}
+
+	[Theory]
+	[InlineData (11)]
+	[InlineData (12)]
+	[InlineData (13)]
+	[InlineData (14)]
+	[InlineData (15)]
+	[InlineData (16)]
+	public void TheDeadHeroStaysDownWhicheverSlotStruckHim (int slot)
+	{
+		// attacking11..16 strike from under 0.4 units.
+		Build ((slot, new Vector3 (0, 0, 0.3f)));
+		Assert.True (Engine.StepUntil (() => failed.activeSelf, 2000));
+		Assert.Equal (15, herohealth.lifecount);
+		Assert.Equal ("death", hero.GetComponent<Animation> ().current);
 		SmallScene.NoErrors (true);
 	}
 }
