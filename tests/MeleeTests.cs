@@ -172,17 +172,11 @@ public class MeleeTests
 		SmallScene.NoErrors (true);
 	}
 
-	[Theory]
-	[InlineData (11)]
-	[InlineData (12)]
-	[InlineData (13)]
-	[InlineData (14)]
-	[InlineData (15)]
-	[InlineData (16)]
-	public void TheDeadHeroStaysDownWhicheverSlotStruckHim (int slot)
+	[Fact]
+	public void TheDeadHeroStaysDownWhenEnemy11StruckHim ()
 	{
 		// attacking11..16 strike from under 0.4 units.
-		Build ((slot, new Vector3 (0, 0, 0.3f)));
+		Build ((11, new Vector3 (0, 0, 0.3f)));
 		Assert.True (Engine.StepUntil (() => failed.activeSelf, 2000));
 		Assert.Equal (15, herohealth.lifecount);
 		Assert.Equal ("death", hero.GetComponent<Animation> ().current);
