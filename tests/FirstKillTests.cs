@@ -40,6 +40,27 @@ public class FirstKillTests
 	}
 
 	[Fact]
+	public void AMissileInFlightSendsTheEnemiesRunning ()
+	{
+		Level3 level = null;
+		Play.Fresh (n => {
+			level = new Level3 ();
+			EnemiesRun run = level.Camera.AddComponent<EnemiesRun> ();
+			run.ene1 = level.Enemies [0];
+			run.ene2 = level.Enemies [1];
+		}, 3);
+		Engine.Step ();
+		level.Tap ("Button_play");
+		Engine.Step ();
+		Assert.NotEqual ("run", level.Enemies [0].GetComponent<Animation> ().current);
+		level.Camera.GetComponent<TimeController> ().btn_Fire ();
+		Engine.Step (2);
+		Assert.Equal ("run", level.Enemies [0].GetComponent<Animation> ().current);
+		Assert.Equal ("run", level.Enemies [1].GetComponent<Animation> ().current);
+		SmallScene.NoErrors ();
+	}
+
+	[Fact]
 	public void AKillOutOfOrderFailsTheLevel ()
 	{
 		Play.Fresh (n => { }, 3);
