@@ -3,26 +3,33 @@ using Xunit;
 
 public class GrenadeTests
 {
-	[Fact]
-	public void GrenadeSpawnsAtTheChosenVehicleBlastsAndKillsTheStoppedZombie ()
+	/// <summary>Level 5 with a thrower holding the given grenades for the given vehicle.</summary>
+	static cuberorate Thrower (int total, int vehicle)
 	{
 		Play.Fresh (n => { }, 5);
-		GameObject chunks = Engine.Prefab ("blast");
 		GameObject grenade = Engine.Prefab ("gernade");
 		grenade.AddComponent<AudioSource> ();
 		gernatee blast = grenade.AddComponent<gernatee> ();
-		blast.chunks = chunks;
+		blast.chunks = Engine.Prefab ("blast");
 		blast.blast = new AudioClip ();
 
 		GameObject thrower = SmallScene.Make ("thrower");
-		thrower.AddComponent<excavatorselectionscript> ().vehicle = 2;
+		thrower.AddComponent<excavatorselectionscript> ().vehicle = vehicle;
 		cuberorate grenades = thrower.AddComponent<cuberorate> ();
 		grenades.cube = SmallScene.Make ("cube");
 		grenades.countgernade = SmallScene.Make ("count").AddComponent<TextMesh> ();
 		grenades.gernad = grenade;
-		grenades.gernade_Total_value = 1;
+		grenades.gernade_Total_value = total;
 		grenades.gernadepos1 = SmallScene.Make ("pos 1", new Vector3 (10, 0, 0));
 		grenades.gernadepos2 = SmallScene.Make ("pos 2", new Vector3 (20, 0, 0));
+		return grenades;
+	}
+
+	[Fact]
+	public void GrenadeSpawnsAtTheChosenVehicleBlastsAndKillsTheStoppedZombie ()
+	{
+		cuberorate grenades = Thrower (1, 2);
+		GameObject thrower = grenades.gameObject;
 
 		SmallScene.Box ("ZoombieStop", new Vector3 (0, 0, 20));
 		GameObject zombie = SmallScene.Make ("zombie");
@@ -56,20 +63,8 @@ public class GrenadeTests
 	[Fact]
 	public void TwoGrenadesThrownWithinThreeSecondsEachBlastOnce ()
 	{
-		Play.Fresh (n => { }, 5);
-		GameObject grenade = Engine.Prefab ("gernade");
-		grenade.AddComponent<AudioSource> ();
-		gernatee blast = grenade.AddComponent<gernatee> ();
-		blast.chunks = Engine.Prefab ("blast");
-		blast.blast = new AudioClip ();
-		GameObject thrower = SmallScene.Make ("thrower");
-		thrower.AddComponent<excavatorselectionscript> ();
-		cuberorate grenades = thrower.AddComponent<cuberorate> ();
-		grenades.cube = SmallScene.Make ("cube");
-		grenades.countgernade = SmallScene.Make ("count").AddComponent<TextMesh> ();
-		grenades.gernad = grenade;
-		grenades.gernade_Total_value = 2;
-		grenades.gernadepos1 = SmallScene.Make ("pos 1", new Vector3 (10, 0, 0));
+		cuberorate grenades = Thrower (2, 1);
+		GameObject thrower = grenades.gameObject;
 		Engine.Step ();
 
 		thrower.SendMessageUpwards ("gernade");
