@@ -243,8 +243,8 @@ public class heroattack : MonoBehaviour {
         enemykilled19 = false;
         enemykilled20 = false;
         enemykilled21 = false;
-        // Turns on the attack script for the first ten enemy slots. Each Enemy field from 1 to 10
-        // must be assigned in the scene, or this throws.
+        // Turns on the attack script for every enemy slot. Each Enemy field from 1 to 10 must be
+        // assigned in the scene, or this throws; slots 11 to 16 are turned on only when assigned.
         Enemy1.transform.GetComponent<attacking>().enabled = true;
 		Enemy2.transform.GetComponent<attacking2>().enabled = true;
         Enemy3.transform.GetComponent<attacking3>().enabled = true;
@@ -255,6 +255,12 @@ public class heroattack : MonoBehaviour {
         Enemy8.transform.GetComponent<attacking8>().enabled = true;
         Enemy9.transform.GetComponent<attacking9>().enabled = true;
         Enemy10.transform.GetComponent<attacking10>().enabled = true;
+        if (Enemy11) Enemy11.transform.GetComponent<attacking11>().enabled = true;
+        if (Enemy12) Enemy12.transform.GetComponent<attacking12>().enabled = true;
+        if (Enemy13) Enemy13.transform.GetComponent<attacking13>().enabled = true;
+        if (Enemy14) Enemy14.transform.GetComponent<attacking14>().enabled = true;
+        if (Enemy15) Enemy15.transform.GetComponent<attacking15>().enabled = true;
+        if (Enemy16) Enemy16.transform.GetComponent<attacking16>().enabled = true;
 	}
 
 	// Update is called once per frame

@@ -9,6 +9,8 @@ public class MeleeTests
 	readonly GameObject[] enemies = new GameObject[17];
 	readonly GameObject[] lives = new GameObject[7];
 	readonly Material grey = new Material ();
+	/// <summary>The hero waits switched off until the Play tap, as GameDialogs' Player does.</summary>
+	bool heroWaitsForPlay;
 
 	/// <summary>Level 3: the hero, the camera with the dialogs and herohealth, and Enemy1..Enemy16 with
 	/// their attackingN; only the slots given are in the scene (at the given spots), the rest wait switched off.</summary>
@@ -53,6 +55,15 @@ public class MeleeTests
 			health.joystick = attack.joystick2;
 			health.MainCamera = camera;
 
+			camera.GetComponent<LevelStart> ().playButton = SmallScene.Box ("Button_play", new Vector3 (0, 100, 5));
+			dialogs.MD = SmallScene.Make ("MD");
+			dialogs.health = SmallScene.Make ("health");
+			dialogs.pause = SmallScene.Make ("controllers");
+			TimeController clock = camera.AddComponent<TimeController> ();
+			clock.enabled = false;
+			clock.cam = dialogs.Cam;
+			clock.timeTM = clock.eneCounter = SmallScene.Make ("clock").AddComponent<TextMesh> ();
+
 			for (int slot = 1; slot <= 16; slot++) {
 				GameObject enemy = enemies [slot] = SmallScene.Make ("Enemy " + slot, Vector3.zero, null, false);
 				enemy.tag = "Enemy";
@@ -74,10 +85,18 @@ public class MeleeTests
 				typeof (heroattack).GetField ("Enemy" + slot).SetValue (attack, enemy);
 				enemy.SetActive (live.Any (l => l.slot == slot));
 			}
+			hero.SetActive (!heroWaitsForPlay);
 		}, 3);
 		Engine.Step ();
 	}
 
+
+	/// <summary>A tap on Play: GameDialogs switches the hero on.</summary>
+	void TapPlay ()
+	{
+		Engine.Tap (Vector3.zero);
+		Assert.True (Engine.StepUntil (() => hero.activeSelf, 3));
+	}
 
 	/// <summary>A press of the punch button, then the frames until the button is back.</summary>
 	void Punch ()
@@ -180,6 +199,22 @@ public class MeleeTests
 		Assert.True (Engine.StepUntil (() => failed.activeSelf, 2000));
 		Assert.Equal (15, herohealth.lifecount);
 		Assert.Equal ("death", hero.GetComponent<Animation> ().current);
+		SmallScene.NoErrors (true);
+	}
+
+	[Fact]
+	public void EnemiesChaseAgainInALevelPlayedAfterTheHeroDied ()
+	{
+		heroWaitsForPlay = true;
+		Build ((1, new Vector3 (0, 0, 0.7f)));
+		TapPlay ();
+		Assert.True (Engine.StepUntil (() => failed.activeSelf, 2000));
+
+		// Loaded again: Enemy15 sees the last run's kill flag before Play and switches itself off.
+		Build ((15, new Vector3 (0, 0, 2)));
+		TapPlay ();
+		Assert.True (Engine.StepUntil (() => herohealth.lifecount > 0, 1000));
+		Assert.InRange (Vector3.Distance (enemies [15].transform.position, hero.transform.position), 0, 0.4f);
 		SmallScene.NoErrors (true);
 	}
 }
