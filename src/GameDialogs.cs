@@ -330,6 +330,7 @@ public class GameDialogs : MonoBehaviour {
 	/// </summary>
 	public void Dia_GameOver()
 	{
+		LevelStart.playbuttoncheck 		= false;
 		AudioListener.volume 			= 0;
 		TimeController.isGamePaused		= true;
 		gameover.SetActive(true);
@@ -383,12 +384,13 @@ public class GameDialogs : MonoBehaviour {
 	public void Btn_Main() 
 	{
 		
-		
+		playerhealth.Enemycounter = 0;
 		Application.LoadLevel(0);
 	}
 	public void Btn_Restart()
 	{
 		restartcar = true;
+		playerhealth.Enemycounter = 0;
 		bar.barstop = false;
 		Application.LoadLevel(Application.loadedLevel);
 		// Runs after LoadLevel is requested, which takes effect at frame end, so the loading
@@ -397,6 +399,7 @@ public class GameDialogs : MonoBehaviour {
 	}
 	public void Btn_Next()
 	{
+		playerhealth.Enemycounter = 0;
 		bar.barstop = false;
 		Application.LoadLevel(2);
 		print("Application");

@@ -9,7 +9,10 @@ public class HudTests
 	public void WavesSwitchOnAtTheLevelsKillCounts ()
 	{
 		GameObject[] waves = new GameObject[11];
+		GameDialogs dialogs = null;
 		Play.Fresh (n => {
+			dialogs = SmallScene.Dialogs ();
+			dialogs.loading = SmallScene.Make ("loading");
 			EnemiesOn on = new GameObject ("waves").AddComponent<EnemiesOn> ();
 			for (int i = 0; i < waves.Length; i++) {
 				waves [i] = new GameObject ("enemy " + i);
@@ -27,6 +30,11 @@ public class HudTests
 		playerhealth.Enemycounter = 10;
 		Engine.Step ();
 		Assert.All (waves, e => Assert.True (e.activeSelf));
+
+		// Restarted from the dialog, the level's waves wait for its own kills.
+		dialogs.Btn_Restart ();
+		Engine.Step (2);
+		Assert.DoesNotContain (waves, e => e.activeSelf);
 		Assert.DoesNotContain (Engine.Log, l => l.StartsWith ("Error: "));
 	}
 
