@@ -90,6 +90,8 @@ public class GamePlayButtons : MonoBehaviour {
                 }
 				if(hit.collider.gameObject.tag == "levels")
 				{
+					Time.timeScale = 1;
+					AudioListener.volume = 1;
 					Application.LoadLevel(2); 
 
 				}

@@ -93,8 +93,11 @@ public class GamePlayButtonsTests
 		Assert.Equal (1, Time.timeScale);
 
 		Engine.Step ();
+		Tap (pause);
 		Tap (levels);
 		Assert.Equal (2, Application.loadedLevel);
+		Assert.Equal (1, Time.timeScale);
+		Assert.Equal (1, AudioListener.volume);
 		Assert.DoesNotContain (Engine.Log, l => l.StartsWith ("Error: "));
 	}
 
