@@ -184,6 +184,10 @@ public class TimeController : MonoBehaviour
 
     IEnumerator levelComplete()
     {
+        // Update starts this every frame while the kill target is met; only the first one runs on.
+        if (check)
+            yield break;
+        check = true;
         yield return new WaitForSeconds(2);
         GameObject.FindWithTag("MainCamera").GetComponent<GameDialogs>().Dia_Success();
         Time.timeScale = 0;

@@ -65,6 +65,12 @@ public class LevelDialogTests
 		Assert.True (Engine.HasQuit);
 		SmallScene.NoErrors ();
 
+		level = Play.Level3 ();
+		level.Camera.GetComponent<GameDialogs> ().Dia_GameOver ();
+		Engine.Step ();
+		Assert.False (level.Player.activeSelf || LevelStart.playbuttoncheck);
+		Assert.Equal (0, AudioListener.volume);
+
 		Assert.Equal (4, Loads (d => d.Dia_Success (), "Button_next", l => l.Success));
 		Assert.Equal (3, Loads (d => d.Dia_Failed (), "Button_restart", l => l.Failed));
 		Assert.Equal (0, Loads (d => d.Dia_Paused (true), "Button_main", l => l.Paused));
@@ -136,6 +142,10 @@ public class LevelDialogTests
 		Play.Seconds (1);
 		Assert.Equal (100, PlayerPrefs.GetInt ("myCash"));
 		Assert.False (level.TimesUp.activeSelf);
+		// Time going on again finds no second success waiting.
+		Time.timeScale = 1;
+		Engine.Step ();
+		Assert.Equal (100, PlayerPrefs.GetInt ("myCash"));
 		SmallScene.NoErrors ();
 	}
 
