@@ -24,7 +24,7 @@ Vector3 backoffSets;
 Ray ray;
 	
 	public GameObject raycube;
-	static bool b_attackChecker;
+	bool b_attackChecker;
 	public static bool firstattack;
 	static int lifeCount;
 	static bool b_death;

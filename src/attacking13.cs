@@ -25,7 +25,7 @@ Ray ray;
 	
 	public GameObject raycube;
 	public static bool firstattack;
-	static bool b_attackChecker;
+	bool b_attackChecker;
 	static int lifeCount;
 	static bool b_death;
 

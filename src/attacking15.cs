@@ -25,7 +25,7 @@ public class attacking15 : MonoBehaviour {
     Vector3 backoffSets;
     Ray ray;
     public GameObject raycube;
-    static bool b_attackChecker;
+    bool b_attackChecker;
     public static bool firstattack = false;
     static int lifeCount;
     static bool b_death = false;

@@ -26,7 +26,7 @@ public class attacking3 : MonoBehaviour {
     Vector3 backoffSets;
     Ray ray;
     public GameObject raycube;
-    static bool b_attackChecker;
+    bool b_attackChecker;
     static int lifeCount;
     static bool b_death = false;
 

@@ -18,7 +18,7 @@ public class attacking7 : MonoBehaviour {
 	/// </summary>
 	float speed = 0.5f;
 	/// <summary>
-	/// Static, so this and the flags below are shared by every object carrying this script, and
+	/// Static, so this and the static flags below are shared by every object carrying this script, and
 	/// Start on any of them resets them all.
 	/// </summary>
 	static bool b_enemychecker;
@@ -36,7 +36,7 @@ public class attacking7 : MonoBehaviour {
 
 
 
-	static bool b_attackChecker;
+	bool b_attackChecker;
 	public static bool firstattack;
 	static int lifeCount;
 	static bool b_death;

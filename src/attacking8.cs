@@ -13,7 +13,7 @@ public class attacking8 : MonoBehaviour {
 	Animation anim;
 	float speed = 1.0f;
 	/// <summary>
-	/// Static, so this and the flags below are shared by every object carrying this script, and
+	/// Static, so this and the static flags below are shared by every object carrying this script, and
 	/// Start on any of them resets them all.
 	/// </summary>
 	static bool b_enemychecker;
@@ -30,7 +30,7 @@ public class attacking8 : MonoBehaviour {
 	static float distance=0;
 
 
-	static bool b_attackChecker;
+	bool b_attackChecker;
 	public static bool firstattack;
 	static int lifeCount;
 	static bool b_death;

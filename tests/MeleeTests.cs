@@ -153,6 +153,19 @@ public class MeleeTests
 		SmallScene.NoErrors (true);
 	}
 
+	public static System.Collections.Generic.IEnumerable<object[]> Slots => Enumerable.Range (1, 16).Select (s => new object[] { s });
+
+	[Theory, MemberData (nameof (Slots))]
+	public void ANearEnemyStrikesAtItsOwnPaceWhileAnotherOfItsKindChases (int slot)
+	{
+		Build ((slot, new Vector3 (0, 0, 0.3f)));
+		Object.Instantiate (enemies [slot], new Vector3 (0, 0, -8), Quaternion.identity);
+		Play.Seconds (3);
+		// One strike each 0.8 to 1.5 s: at most three land in 3 s.
+		Assert.InRange (herohealth.lifecount, 1, 3);
+		SmallScene.NoErrors (true);
+	}
+
 	[Fact]
 	public void Enemy5StopsWalkingWhenItDies ()
 	{
