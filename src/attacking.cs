@@ -98,6 +98,7 @@ public class attacking : MonoBehaviour {
 			}
 			
 			else{
+				b_attackChecker=false;
 				transform.gameObject.GetComponent<CharterScript> ().enabled=true;
 				transform.GetComponent<Animation>().CrossFade("walk");
 				StopCoroutine("AttackOnHero");

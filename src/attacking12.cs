@@ -113,6 +113,7 @@ else
 	}
 else
 	{
+	b_attackChecker=false;
 	transform.gameObject.GetComponent<CharterScript>().enabled=true;
 		GetComponent<Animation>().CrossFade("walk");
 			StopCoroutine("AttackOnHero");

@@ -105,8 +105,8 @@ public class attacking15 : MonoBehaviour {
                     {
 
 
-                        // Latch so AttackOnHero starts once per approach. It is cleared only when
-                        // the hero leaves the 0.4 range.
+                        // Latch so AttackOnHero starts once per approach. It is cleared when the
+                        // hero leaves the 0.4 range or the chase stops.
                         b_attackChecker = true;
 
                         this.transform.GetComponent<Animation>().CrossFade("idle");
@@ -141,6 +141,7 @@ public class attacking15 : MonoBehaviour {
             {
 
 
+                b_attackChecker = false;
                 this.gameObject.GetComponent<CharterScript>().enabled = true;
                 this.transform.GetComponent<Animation>().CrossFade("walk");
 

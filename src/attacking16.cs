@@ -141,6 +141,7 @@ public class attacking16 : MonoBehaviour {
             {
 
 
+                b_attackChecker = false;
                 this.gameObject.GetComponent<CharterScript>().enabled = true;
                 this.transform.GetComponent<Animation>().CrossFade("walk");
 

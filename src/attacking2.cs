@@ -140,6 +140,7 @@ public class attacking2 : MonoBehaviour {
             else
             {
 
+                b_attackChecker = false;
                 this.gameObject.GetComponent<CharterScript>().enabled = true;
                 this.transform.GetComponent<Animation>().CrossFade("walk");
 

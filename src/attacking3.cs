@@ -144,6 +144,7 @@ public class attacking3 : MonoBehaviour {
             else
             {
 
+                b_attackChecker = false;
                 this.gameObject.GetComponent<CharterScript>().enabled = true;
                 this.transform.GetComponent<Animation>().CrossFade("walk");
 

@@ -142,6 +142,7 @@ public class attacking4 : MonoBehaviour {
             else
             {
 
+                b_attackChecker = false;
                 this.gameObject.GetComponent<CharterScript>().enabled = true;
                 this.transform.GetComponent<Animation>().CrossFade("walk");
 

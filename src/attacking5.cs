@@ -117,6 +117,7 @@ public class attacking5 : MonoBehaviour {
 
 			} else {
 
+				b_attackChecker = false;
 				gameObject.GetComponent<CharterScript> ().enabled = true;
 				GetComponent<Animation> ().CrossFade ("walk");
 				StopCoroutine ("AttackOnHero");

@@ -120,6 +120,7 @@ public class attacking7 : MonoBehaviour {
 
 			} else {
 
+				b_attackChecker = false;
 				gameObject.GetComponent<CharterScript> ().enabled = true;
 				GetComponent<Animation> ().CrossFade ("walk");
 				StopCoroutine ("AttackOnHero");

@@ -114,6 +114,7 @@ public class attacking8 : MonoBehaviour {
 
 			} else {
 
+				b_attackChecker = false;
 				gameObject.GetComponent<CharterScript> ().enabled = true;
 				GetComponent<Animation> ().CrossFade ("walk");
 				StopCoroutine ("AttackOnHero");

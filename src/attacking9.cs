@@ -115,6 +115,7 @@ public class attacking9 : MonoBehaviour {
 
 			} else {
 
+				b_attackChecker = false;
 				gameObject.GetComponent<CharterScript> ().enabled = true;
 				GetComponent<Animation> ().CrossFade ("walk");
 				StopCoroutine ("AttackOnHero");
