@@ -373,12 +373,12 @@ public class heroattack : MonoBehaviour {
 
         if (eneCounter21 == 1)
         {
-            Enemy1.transform.GetChild(0).gameObject.GetComponent<Renderer>().material = theNewMaterial;
+            Enemy21.transform.GetChild(0).gameObject.GetComponent<Renderer>().material = theNewMaterial;
 
         }
         if (eneCounter21 == 2)
         {
-            Enemy1.transform.GetChild(1).gameObject.GetComponent<Renderer>().material = theNewMaterial;
+            Enemy21.transform.GetChild(1).gameObject.GetComponent<Renderer>().material = theNewMaterial;
         }
         if (eneCounter21 == 3)
         {
