@@ -24,7 +24,7 @@ public class attacking16 : MonoBehaviour {
     Vector3 backoffSets;
     Ray ray;
     public GameObject raycube;
-    static bool b_attackChecker;
+    bool b_attackChecker;
     public static bool firstattack = false;
     static int lifeCount;
     static bool b_death = false;
@@ -141,6 +141,7 @@ public class attacking16 : MonoBehaviour {
             {
 
 
+                b_attackChecker = false;
                 this.gameObject.GetComponent<CharterScript>().enabled = true;
                 this.transform.GetComponent<Animation>().CrossFade("walk");
 
