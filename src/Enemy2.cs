@@ -82,8 +82,8 @@ public  class Enemy2 : MonoBehaviour
 			}
 
 		}
-
-        Myself.GetComponent<Animation>().CrossFade (animationPlay, .3f);
+		else
+			Myself.GetComponent<Animation>().CrossFade (animationPlay, .3f);
 
         if (timethink <= 0)
         {

@@ -98,6 +98,7 @@ public class ShooterEnemyTests
 		Assert.True (shooter.GetComponent<Rigidbody> ().isKinematic);
 		Assert.True (shooter.GetComponent<AudioSource> ().isPlaying);
 		Assert.True (shooter.transform.forward.z < -0.99f);
+		Assert.Equal ("Fire_standing", shooter.GetComponent<Animation> ().current);
 		SmallScene.NoErrors ();
 	}
 }
