@@ -7,6 +7,7 @@ public class PlayerDetector3 : MonoBehaviour
 	public static float distance;
 	public GameObject player;
 	public int tag;
+	bool isFailing;
 	
 	// Use this for initialization
 	void Start ()
@@ -18,9 +19,10 @@ public class PlayerDetector3 : MonoBehaviour
 	void Update ()
 		{
 		distance = Vector3.Distance (player.transform.position, transform.position);
-		// Within 6 units the failure sequence begins: a hit message after one second, then the
+		// Within 6 units the failure sequence begins once: a hit message after one second, then the
 		// failed dialog ten seconds later.
-		if (distance <= 6) {
+		if (distance <= 6 && !isFailing) {
+						isFailing = true;
 						StartCoroutine ("levelFial");
 				}
 		

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 15 part: the hero's DetectEnemyNum ray with the enemies' PlayerDetector.</summary>
+/// <summary>Job 15 part: the hero's DetectEnemyNum ray with the enemies' PlayerDetector, and PlayerDetector3.</summary>
 public class DetectEnemyNumTests
 {
 	/// <summary>A scene receiver for the camera's SetTar2 message.</summary>
@@ -10,6 +10,17 @@ public class DetectEnemyNumTests
 		public int calls;
 
 		void SetTar2 ()
+		{
+			calls++;
+		}
+	}
+
+	/// <summary>A scene receiver for the camera's hit message.</summary>
+	class Hit : MonoBehaviour
+	{
+		public int calls;
+
+		void hit ()
 		{
 			calls++;
 		}
@@ -94,5 +105,23 @@ public class DetectEnemyNumTests
 		Assert.True (ene5.GetComponent<charterscript2> ().enabled);
 		Assert.Equal ("walk", ene5.GetComponent<Animation> ().current);
 		Assert.DoesNotContain (Engine.Log, l => l.StartsWith ("Error: "));
+	}
+
+	[Fact]
+	public void PlayerNearPlayerDetector3IsHitOnceThenFails ()
+	{
+		Play.Fresh (n => { }, 3);
+		GameDialogs dialogs = SmallScene.Dialogs ();
+		Hit hits = dialogs.gameObject.AddComponent<Hit> ();
+		PlayerDetector3 detector = SmallScene.Make ("enemy", new Vector3 (0, 0, 3)).AddComponent<PlayerDetector3> ();
+		detector.player = SmallScene.Make ("hero");
+		Play.Seconds (2);
+		Assert.Equal (1, hits.calls);
+		Assert.False (dialogs.failed.activeSelf);
+		Play.Seconds (10);
+		Assert.True (dialogs.failed.activeSelf);
+		Assert.Equal (0, Time.timeScale);
+		Assert.Equal (1, hits.calls);
+		SmallScene.NoErrors ();
 	}
 }
