@@ -429,8 +429,7 @@ Targets = new GameObject[pathsGiven.transform.childCount];
 			// MoveTowards never overshoots.
 			if(Vector3.Distance(Targets[counter].transform.position, transform.position) < 0.1f && isComplete == false)
 			{
-				// With one waypoint, isComplete turns true here and the next arrival would take
-				// counter to -1 and throw.
+				// With one waypoint, counter stays 0 and the walker stays on it.
 				if(counter == Targets.Length-1)
 				{
 					isComplete = true;
@@ -445,7 +444,7 @@ Targets = new GameObject[pathsGiven.transform.childCount];
 			
 			else if(isComplete == true && Vector3.Distance(Targets[counter].transform.position, transform.position) < 0.1f)
 			{
-				counter--;
+				if(counter > 0) counter--;
 				
 				if(counter == 0)
 				{

@@ -57,4 +57,18 @@ public class EnemyFightTests
 		Assert.True (Engine.StepUntil (() => bar.barstop, 100));
 		Assert.Equal (0, bar.zz.x);
 	}
+
+	[Fact]
+	public void EnemyOnAOneWaypointPathStaysAtIt ()
+	{
+		Play.Fresh (n => { }, 3);
+		GameObject path = SmallScene.Make ("path");
+		SmallScene.Make ("waypoint", new Vector3 (0, 0, 2), path.transform);
+		charterstop walk = SmallScene.Make ("enemy").AddComponent<charterstop> ();
+		walk.speed = 5;
+		walk.pathsGiven = path;
+		Play.Seconds (1);
+		Assert.Equal (new Vector3 (0, 0, 2).ToString (), walk.transform.position.ToString ());
+		SmallScene.NoErrors ();
+	}
 }
