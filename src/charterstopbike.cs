@@ -115,7 +115,7 @@ Targets = new GameObject[pathsGiven.transform.childCount];
 			
 			else if(isComplete == true && Vector3.Distance(Targets[counter].transform.position, transform.position) < 0.1f)
 			{
-				counter--;
+				if(counter > 0) counter--;
 				
 				if(counter == 0)
 				{

@@ -80,4 +80,18 @@ public class WalkerTests
 		Assert.True (player.transform.forward.z < -0.99f);
 		SmallScene.NoErrors ();
 	}
+
+	[Fact]
+	public void BikeOnAOneWaypointPathStaysAtIt ()
+	{
+		Play.Fresh (n => { }, 3);
+		GameObject path = SmallScene.Make ("path");
+		SmallScene.Make ("waypoint", new Vector3 (0, 0, 2), path.transform);
+		charterstopbike walk = SmallScene.Make ("bike").AddComponent<charterstopbike> ();
+		walk.speed = 5;
+		walk.pathsGiven = path;
+		Play.Seconds (1);
+		Assert.Equal (new Vector3 (0, 0, 2).ToString (), walk.transform.position.ToString ());
+		SmallScene.NoErrors ();
+	}
 }
