@@ -82,13 +82,13 @@ public class DetectEnemyNum : MonoBehaviour
 
             // Checked separately from the Enemy test, so a police hit runs both this and the else
             // branch above.
-            if (hit.collider.tag == "police")
+            if (hit.collider.tag == "police" && !isEscaped)
             {
                 enemyDetector.aniController = true;
                 GetComponentInParent<Animation>().CrossFade("kick");
                 obj = hit.collider.gameObject;
-                // This is started again on every frame the ray keeps hitting police. Retagging to
-                // "done" after two seconds ends the matches.
+                // isEscaped starts the escape once while the ray keeps hitting police; Start clears it.
+                isEscaped = true;
                 StartCoroutine("delay");
             }
 
