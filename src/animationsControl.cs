@@ -175,7 +175,8 @@ public class animationsControl : MonoBehaviour {
 
 
 	void OnControllerColliderHit(ControllerColliderHit hit){
-		// Every controller hit sets the buttons: hidden on Water, shown on anything else.
+		// Every controller hit sets the buttons: hidden on Water, shown on anything else unless the
+		// hero is dying or climbing.
 		if(hit.collider.tag=="Water"){
 			print("water");
 			animwater=true;
@@ -183,7 +184,7 @@ public class animationsControl : MonoBehaviour {
 		}
 		else{
 			animwater=false;
-			this.buttons.SetActive(true);
+			this.buttons.SetActive(!B_death && !climb);
 		}
 		
 		// A floor hit is fatal only while roof is set, and B_death makes the death sequence start
@@ -192,8 +193,6 @@ public class animationsControl : MonoBehaviour {
 			this.buttons.SetActive(false);
 			B_death=true;
 			
-			GetComponent<AudioSource>().clip = fall;
-			GetComponent<AudioSource>().PlayOneShot(fall);
 			StartCoroutine("death");
 			
 		}
