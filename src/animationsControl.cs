@@ -193,6 +193,8 @@ public class animationsControl : MonoBehaviour {
 			this.buttons.SetActive(false);
 			B_death=true;
 			
+			GetComponent<AudioSource>().clip = fall;
+			GetComponent<AudioSource>().PlayOneShot(fall);
 			StartCoroutine("death");
 			
 		}
