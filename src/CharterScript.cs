@@ -38,7 +38,7 @@ public class CharterScript : MonoBehaviour {
 				counter ++;
 			}
 		} else if (isComplete && Vector3.Distance (Targets [counter].transform.position, transform.position) < 0.1f) {
-			counter--;
+			if (counter > 0) counter--;
 			if (counter == 0) {
 				isComplete = false;
 			}

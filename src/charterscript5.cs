@@ -91,7 +91,7 @@ public class charterscript5 : MonoBehaviour {
 					counter ++;
 				}
 			} else if (isComplete && Vector3.Distance (Targets [counter].transform.position, transform.position) < 0.1f) {
-				counter--;
+				if (counter > 0) counter--;
 				if (counter == 0) {
 					isComplete = false;
 				}
