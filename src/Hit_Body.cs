@@ -56,6 +56,8 @@ public class Hit_Body : AS_BulletHiter {
 	/// Reset to zero in Start. Nothing else in this class reads or changes it.
 	/// </summary>
 	public static int eneseq=0;
+	// Time.frameCount of the last Update that ran the two passes; the first Hit_Body each frame runs them.
+	static int countedFrame=-1;
 	public GameObject explosionObj;
 	int levels;
 	bool levelfour;
@@ -162,6 +164,7 @@ public class Hit_Body : AS_BulletHiter {
 		ene39=false;
 		ene40=false;
 		eneseq=0;
+		countedFrame=-1;
 		levelfour = false;
 		enemycount1=0;
 		enemycount2=0;
@@ -664,6 +667,10 @@ public class Hit_Body : AS_BulletHiter {
 	/// </summary>
 	void Update()
 	{
+		// The flags and counts are shared, so the passes run once a frame, not once per Hit_Body.
+		if (countedFrame == Time.frameCount)
+			return;
+		countedFrame = Time.frameCount;
 		// The Hit_Head flags are not cleared here, so enemy 1 is re-flagged every frame for as
 		// long as head1 stays true.
 		if (Hit_Head.head1) {

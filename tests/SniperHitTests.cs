@@ -100,7 +100,8 @@ public class SniperHitTests
 		Assert.True (popup.activeSelf);
 		int count = Hit_Body.enemycount1;
 		Engine.Step ();
-		Assert.Equal (count + 3, Hit_Body.enemycount1);
+		// Three Hit_Body parts are in the scene; the shared count still grows once a frame.
+		Assert.Equal (count + 1, Hit_Body.enemycount1);
 
 		Play.Seconds (2);
 		Assert.False (popup.activeSelf);

@@ -46,6 +46,8 @@ namespace UnityEngine
 		public static float time { get { return (float)Engine.time; } }
 
 		public static float timeSinceLevelLoad { get { return (float)(Engine.time - Engine.levelStart); } }
+
+		public static int frameCount { get { return Engine.frame; } }
 	}
 
 	public static class Input
