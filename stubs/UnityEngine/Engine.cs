@@ -248,6 +248,18 @@ namespace UnityEngine
 			foreach (Routine r in routines)
 				if (!r.owner.gameObject.activeInHierarchy)
 					r.handle.done = true;
+			Disabled (go);
+		}
+
+		/// <summary>OnDisable for the running scripts of an object that has just gone inactive, and of its active children.</summary>
+		static void Disabled (GameObject go)
+		{
+			foreach (MonoBehaviour b in go.components.OfType<MonoBehaviour> ().ToList ())
+				if (b.enabled && b.awoken)
+					Call (b, "OnDisable", null);
+			foreach (Transform child in go.transform.children.ToList ())
+				if (child.gameObject.activeSelf)
+					Disabled (child.gameObject);
 		}
 
 		static MethodInfo Find (Type type, string name)
