@@ -22,6 +22,7 @@ public class playerhealth : MonoBehaviour
 	public static int Magzine;
 	public int BulletMagnizine;
 	public static float timehealth = 0;
+	bool failing;
 
 	/// <summary>
 	/// Statics survive scene loads, so every counter and flag is reset here before the level runs.
@@ -88,32 +89,47 @@ public class playerhealth : MonoBehaviour
 
 	}
 	
+	// Deactivating the player stops the coroutines, so their flags are cleared for its return.
+	void OnDisable ()
+	{
+		checking = false;
+		complete = false;
+		failing = false;
+	}
+
 	// Update is called once per frame
 	void Update ()
 	{
 		
 		// Without zoom, Reload runs. When zoomed, Reload2 runs, which drops zoom for the bolt and
 		// restores it afterwards.
+		// checking holds from the start of a reload to its refill, so an empty magazine starts one.
 		if (Magzine <= 0 && !checking && !Gun.Zooming) {
+			checking = true;
 			StartCoroutine ("Reload");
 		}
 		if (Magzine <= 0 && !checking && Gun.Zooming) {
+			checking = true;
 			StartCoroutine ("Reload2");
 		}
 
 		bullet.text = Magzine.ToString ();
 
-		tm_enemy.text = Enemycounter.ToString ();
+		if (!complete)
+			tm_enemy.text = Enemycounter.ToString ();
 		// Added once per frame, so the total grows with frame count, not elapsed time.
 		timehealth += CharterScript.timeSpawn;
 
 		// bar.barstop is another class's flag, separate from this class's own barstop.
-		if (bar.barstop) {
+		if (bar.barstop && !failing) {
+			failing = true;
 			StartCoroutine ("lvlfailed");
 		}
 
 		// Each build index has a kill goal, for example index 4 completes at 8 kills. The text is
-		// pinned so extra kills are not shown.
+		// pinned so extra kills are not shown. Once complete, lvlcomplete is running: no more starts.
+		if (complete)
+			return;
 		if (Application.loadedLevel == 3 && Enemycounter >= 3) {
 			complete = true;
 			StartCoroutine ("lvlcomplete");
@@ -279,6 +295,7 @@ public class playerhealth : MonoBehaviour
 			// Ammo refills 1 s after the bolt animation starts.
 			yield return new WaitForSeconds (1);
 			Magzine = 10;
+			checking = false;
 		}
 
 	}
@@ -295,6 +312,7 @@ public class playerhealth : MonoBehaviour
 			yield return new WaitForSeconds (2);
 			Magzine = 10;
 			Gun.Zooming = true;
+			checking = false;
 		}
 	}
 

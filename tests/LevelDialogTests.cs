@@ -151,6 +151,10 @@ public class LevelDialogTests
 		Assert.Equal ("0", level.BulletsText.text);
 		Play.Seconds (1);
 		Assert.Equal ("10", level.BulletsText.text);
+		// One reload ran: no later one refills the shots fired since.
+		playerhealth.Magzine = 5;
+		Play.Seconds (1);
+		Assert.Equal (5, playerhealth.Magzine);
 		Gun.Zooming = true;
 		playerhealth.Magzine = 0;
 		Play.Seconds (2.5f);
@@ -160,7 +164,7 @@ public class LevelDialogTests
 
 		bar.barstop = true;
 		Assert.True (Engine.StepUntil (() => level.Failed.activeSelf, 200));
-		Assert.Contains (level.Player.GetComponent<playerhealth> ().deathsound, level.Player.GetComponent<AudioSource> ().oneShots);
+		Assert.Single (level.Player.GetComponent<AudioSource> ().oneShots, level.Player.GetComponent<playerhealth> ().deathsound);
 		Assert.False (level.BulletsText.gameObject.activeSelf || level.Sniper.activeSelf);
 		Assert.Equal (0, Time.timeScale);
 		// The camera's follow script, which takes SetTar2, is not among the game's scripts here.
