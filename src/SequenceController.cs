@@ -24,7 +24,9 @@ public class SequenceController : MonoBehaviour
     void Update()
     {
         // The level fails when the kill count reaches a step whose flag is still unset: one kill
-        // without newchk10, two without newchk1, three without newchk4.
+        // without newchk10, two without newchk1, three without newchk4. onlyone starts it once.
+        if (onlyone)
+            return;
         if (playerhealth.Enemycounter == 1 && newchk10 == false)
         {
             StartCoroutine("lvlfailed");
@@ -41,6 +43,7 @@ public class SequenceController : MonoBehaviour
     }
     IEnumerator lvlfailed()
     {
+        onlyone = true;
         yield return new WaitForSeconds(3);
        
         // Children are found by index (6, and child 0 of 35), so reordering the ui object's

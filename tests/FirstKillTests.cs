@@ -87,6 +87,11 @@ public class FirstKillTests
 		Assert.False (ui.transform.GetChild (35).GetChild (0).gameObject.activeSelf);
 		Assert.False (dialogs.sniper.activeSelf);
 		Assert.Equal (0, Time.timeScale);
+		// The failure ran once: after the refill button time runs on.
+		SmallScene.Box ("Button_refill", new Vector3 (0, 100, 5));
+		Engine.Tap (Vector3.zero);
+		Engine.Step (2);
+		Assert.Equal (1, Time.timeScale);
 		SmallScene.NoErrors ();
 	}
 
