@@ -24,6 +24,13 @@ public class gunparticles38 : MonoBehaviour
 		playerlife = false;
 	}
 
+	// check stays false while one instance waits; if that instance goes before the wait ends, the
+	// shared cooldown is ended here so the others spawn again.
+	void OnDisable ()
+	{
+		check = true;
+	}
+
 	/// <summary>
 	/// True means a spawn is due. Update clears it and particleStart3 sets it again after the
 	/// delay.
@@ -85,6 +92,11 @@ public class gunparticles39 : MonoBehaviour
 		playerlife = false;
 	}
 
+	void OnDisable ()
+	{
+		check = true;
+	}
+
 	public static bool check = true;
 	void Update ()
 	{
@@ -133,6 +145,11 @@ public class gunparticles4 : MonoBehaviour
 	{
 		check = true;
 		playerlife = false;
+	}
+
+	void OnDisable ()
+	{
+		check = true;
 	}
 
 	public static bool check = true;
@@ -186,6 +203,11 @@ public class gunparticles5 : MonoBehaviour
 		playerlife = false;
 	}
 
+	void OnDisable ()
+	{
+		check = true;
+	}
+
 	public static bool check = true;
 	void Update ()
 	{
@@ -234,6 +256,11 @@ public class gunparticles6 : MonoBehaviour
 	{
 		check = true;
 		playerlife = false;
+	}
+
+	void OnDisable ()
+	{
+		check = true;
 	}
 
 	public static bool check = true;
@@ -286,6 +313,11 @@ public class gunparticles7 : MonoBehaviour
 		playerlife = false;
 	}
 
+	void OnDisable ()
+	{
+		check = true;
+	}
+
 	public static bool check = true;
 	void Update ()
 	{
@@ -336,6 +368,11 @@ public class gunparticles8 : MonoBehaviour
 		playerlife = false;
 	}
 
+	void OnDisable ()
+	{
+		check = true;
+	}
+
 	public static bool check = true;
 	void Update ()
 	{
@@ -384,6 +421,11 @@ public class gunparticles9 : MonoBehaviour
 	{
 		check = true;
 		playerlife = false;
+	}
+
+	void OnDisable ()
+	{
+		check = true;
 	}
 
 	public static bool check = true;

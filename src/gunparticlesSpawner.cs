@@ -21,6 +21,11 @@ public class gunparticlesSpawner<T> : MonoBehaviour {
 		check = true;
 	}
 
+	// If the instance that cleared check goes before its wait ends, the shared cooldown ends here.
+	void OnDisable () {
+		check = true;
+	}
+
 	void Update () {
 		if (check == true)
 		{

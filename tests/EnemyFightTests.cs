@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -41,6 +42,34 @@ public class EnemyFightTests
 		Play.Seconds (1);
 		Assert.Equal (life, bar.zz.x);
 		Assert.DoesNotContain (Engine.Log, l => l.StartsWith ("Error: "));
+	}
+
+	/// <summary>Two shooters of each gun class; the one that fired is killed during the shared
+	/// cooldown as a missile kills it, its gun switched off and then destroyed.</summary>
+	[Fact]
+	public void AShooterKilledDuringTheCooldownLeavesTheOthersFiring ()
+	{
+		Play.Fresh (n => { }, 3);
+		GameObject shot = Engine.Prefab ("shot");
+		MonoBehaviour[] guns = { Gun<gunparticles> (shot), Gun<gunparticles4> (shot), Gun<gunparticles35> (shot) };
+		Gun<gunparticles> (shot); Gun<gunparticles4> (shot); Gun<gunparticles35> (shot);
+		Engine.Step ();
+		Assert.Equal (3, GameObject.FindGameObjectsWithTag ("Untagged").Count (g => g.name == "shot(Clone)"));
+		foreach (MonoBehaviour gun in guns) {
+			gun.enabled = false;
+			Object.Destroy (gun.gameObject);
+		}
+		Engine.Step (2);
+		Assert.Equal (6, GameObject.FindGameObjectsWithTag ("Untagged").Count (g => g.name == "shot(Clone)"));
+	}
+
+	static MonoBehaviour Gun<T> (GameObject shot) where T : MonoBehaviour
+	{
+		GameObject go = SmallScene.Make (typeof (T).Name);
+		dynamic gun = go.AddComponent<T> ();
+		gun.chunks = shot;
+		gun.position = go;
+		return gun;
 	}
 
 	[Fact]
