@@ -54,6 +54,7 @@ public class MissileTests
 		GameObject enemy = level.Enemies [1];
 		enemy.name = "Enemy 36";
 		enemy.AddComponent<gunparticles35> ().enabled = false;
+		enemy.GetComponent<AudioSource> ().enabled = true;
 		GameObject dog = level.Enemies [2];
 		dog.tag = "Dog";
 		dog.AddComponent<CharterScript1> ().enabled = false;
@@ -62,6 +63,7 @@ public class MissileTests
 		Assert.Equal (1, playerhealth.Enemycounter);
 		Assert.Equal ("death", enemy.GetComponent<Animation> ().current);
 		Assert.False (enemy.GetComponent<BoxCollider> ().enabled);
+		Assert.Single (enemy.GetComponent<AudioSource> ().oneShots, level.Missile.GetComponent<fireController> ().deadSound);
 		Fire (level, enemy);
 		Assert.Equal (1, playerhealth.Enemycounter);
 		Fire (level, dog);
