@@ -21,6 +21,11 @@ public class gunparticles12 : MonoBehaviour {
 
 	}
 	
+	// If the instance that cleared check goes before its wait ends, the shared cooldown ends here.
+	void OnDisable () {
+		check = true;
+	}
+	
 	// Update is called once per frame
 	void Update () {
 
