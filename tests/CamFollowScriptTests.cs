@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 21 part: CamFollowScript rides the "camFollow" iTweenPath, turning to its target.</summary>
+/// <summary>CamFollowScript rides the "camFollow" iTweenPath, turning to its target.</summary>
 public class CamFollowScriptTests
 {
 	[Fact]

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 15 part: the hero's DetectEnemyNum ray with the enemies' PlayerDetector, and PlayerDetector3.</summary>
+/// <summary>The hero's DetectEnemyNum ray with the enemies' PlayerDetector, and PlayerDetector3.</summary>
 public class DetectEnemyNumTests
 {
 	/// <summary>A scene receiver for the camera's SetTar2 message.</summary>

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 16: a dog chases the player, pounces and empties the life bar; a missile (job 7) stops it.</summary>
+/// <summary>A dog chases the player, pounces and empties the life bar; a missile stops it.</summary>
 public class DogTests
 {
 	[Theory]

@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 11 and 9: enemies patrol, stop and fire when the player is near, and their fire drains the life bar.</summary>
+/// <summary>Enemies patrol, stop and fire when the player is near, and their fire drains the life bar.</summary>
 public class EnemyFightTests
 {
 	[Fact]

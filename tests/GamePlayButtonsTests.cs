@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 4: the pause menu of the first-person levels (GamePlayButtons on the camera).</summary>
+/// <summary>The pause menu of the first-person levels (GamePlayButtons on the camera).</summary>
 public class GamePlayButtonsTests
 {
 	GameObject player, pause, dialog, resume, restart, main, levels;

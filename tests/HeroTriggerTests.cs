@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 15: the melee hero's triggers (animationsControl) and a guard that arrests him (arrestPlayer).</summary>
+/// <summary>The melee hero's triggers (animationsControl) and a guard that arrests him (arrestPlayer).</summary>
 public class HeroTriggerTests
 {
 

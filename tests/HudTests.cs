@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 10, 22 and 23: enemy waves, the timer display and the blood screen.</summary>
+/// <summary>Enemy waves, the timer display and the blood screen.</summary>
 public class HudTests
 {
 	[Fact]

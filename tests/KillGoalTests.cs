@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 8: the level's kill goal ends it in the success dialog and saves cash and progress.</summary>
+/// <summary>The level's kill goal ends it in the success dialog and saves cash and progress.</summary>
 public class KillGoalTests
 {
 	[Fact]

@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 14: the melee level (heroattack, attacking..attacking16, herohealth).</summary>
+/// <summary>The melee level (heroattack, attacking..attacking16, herohealth).</summary>
 public class MeleeTests
 {
 	GameObject camera, hero, success, failed, punchBtn;

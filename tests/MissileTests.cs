@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 7: TimeController.btn_Fire arms the fighter; the missile it spawns hits the enemies.</summary>
+/// <summary>TimeController.btn_Fire arms the fighter; the missile it spawns hits the enemies.</summary>
 public class MissileTests
 {
 	static void Fire (Level3 level, GameObject target)

@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 17: enemies that walk up to the player and fire (StillEnemy, EnemyMovement, EnemyMovement2),
+/// <summary>Enemies that walk up to the player and fire (StillEnemy, EnemyMovement, EnemyMovement2),
 /// and the player's health markers with the game-over dialog (PlayerHealthScript).</summary>
 public class ShooterEnemyTests
 {

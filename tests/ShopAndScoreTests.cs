@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 1, 24 and 25: the gun shop, the saved score and the back key.</summary>
+/// <summary>The gun shop, the saved score and the back key.</summary>
 public class ShopAndScoreTests
 {
 	/// <summary>The shop screen: a main camera looking along +z and the shop's 3D buttons in front of it.</summary>

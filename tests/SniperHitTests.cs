@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 6: AS_Bullets hitting the Hit_Body / Hit_Head parts of a sniper level.</summary>
+/// <summary>AS_Bullets hitting the Hit_Body / Hit_Head parts of a sniper level.</summary>
 public class SniperHitTests
 {
 	GameObject enemy, head, popup, car, failed, healthBox, healthButton;
