@@ -3,7 +3,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 3, 5, 8 and 26 on the started level 3 of the example.</summary>
+/// <summary>The level dialogs and their buttons, the level clock, the kill goal, ammo and player death, and the ads, on the started level 3 of the example.</summary>
 public class LevelDialogTests
 {
 
