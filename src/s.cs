@@ -6,12 +6,12 @@ using UnityEngine;
 /// </summary>
 public class s : MonoBehaviour {
 	Transform Target;
-	Transform tt;
-	bool b;
-	bool b2;
-	bool b3;
-	bool b4;
-	bool b5;
+	Transform mark;
+	bool removed1;
+	bool removed2;
+	bool removed3;
+	bool removed4;
+	bool removed5;
 
 	// Use this for initialization
 	void Start () {
@@ -23,37 +23,37 @@ public class s : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		transform.LookAt (Target);
-		// The b flags make each removal run once, even though Hit_Body flags stay set.
-		if (Hit_Body.ene1 && b == false) {
+		// The removed flags make each removal run once, even though Hit_Body flags stay set.
+		if (Hit_Body.ene1 && removed1 == false) {
 			
 			// Lookup returns null if no object has the tag, and then .transform throws.
-			tt = GameObject.FindGameObjectWithTag ("t1").transform;
-			Destroy (tt.gameObject, 0.02f);
-			b = true;
+			mark = GameObject.FindGameObjectWithTag ("t1").transform;
+			Destroy (mark.gameObject, 0.02f);
+			removed1 = true;
 		}
-		if (Hit_Body.ene2 && b2 == false) {
+		if (Hit_Body.ene2 && removed2 == false) {
 			
-			tt = GameObject.FindGameObjectWithTag ("t2").transform;
-			Destroy (tt.gameObject, 0.02f);
-			b2 = true;
+			mark = GameObject.FindGameObjectWithTag ("t2").transform;
+			Destroy (mark.gameObject, 0.02f);
+			removed2 = true;
 		}
-		if (Hit_Body.ene3 && b3 == false) {
+		if (Hit_Body.ene3 && removed3 == false) {
 			
-			tt = GameObject.FindGameObjectWithTag ("t3").transform;
-			Destroy (tt.gameObject, 0.02f);
-			b3 = true;
+			mark = GameObject.FindGameObjectWithTag ("t3").transform;
+			Destroy (mark.gameObject, 0.02f);
+			removed3 = true;
 		}
-		if (Hit_Body.ene4 && b4 == false) {
+		if (Hit_Body.ene4 && removed4 == false) {
 			
-			tt = GameObject.FindGameObjectWithTag ("t4").transform;
-			Destroy (tt.gameObject, 0.02f);
-			b4 = true;
+			mark = GameObject.FindGameObjectWithTag ("t4").transform;
+			Destroy (mark.gameObject, 0.02f);
+			removed4 = true;
 		}
-		if (Hit_Body.ene5 && b5 == false) {
+		if (Hit_Body.ene5 && removed5 == false) {
 			
-			tt = GameObject.FindGameObjectWithTag ("t5").transform;
-			Destroy (tt.gameObject, 0.02f);
-			b5 = true;
+			mark = GameObject.FindGameObjectWithTag ("t5").transform;
+			Destroy (mark.gameObject, 0.02f);
+			removed5 = true;
 		}
 
 
