@@ -56,13 +56,13 @@ public class attacking6 : MonoBehaviour {
 	void Update() {
 
 		if (heroattack.enemykilled6 == false) {
-			Vector3 dwn = raycube.transform.TransformDirection (Vector3.forward * 0.5f);
-			Debug.DrawRay (raycube.transform.position + new Vector3 (frontoffSets.x, frontoffSets.y, frontoffSets.z), dwn, Color.red);
+			Vector3 fwd = raycube.transform.TransformDirection (Vector3.forward * 0.5f);
+			Debug.DrawRay (raycube.transform.position + new Vector3 (frontoffSets.x, frontoffSets.y, frontoffSets.z), fwd, Color.red);
 
 
 			// An "Enemy" within 0.5 units ahead pauses the chase. Each such frame queues its own
 			// 2-second enemcheck, and the first to finish clears the flag.
-			if (Physics.Raycast (raycube.transform.position + new Vector3 (frontoffSets.x, frontoffSets.y, frontoffSets.z), dwn, out hit, 0.5f)) {
+			if (Physics.Raycast (raycube.transform.position + new Vector3 (frontoffSets.x, frontoffSets.y, frontoffSets.z), fwd, out hit, 0.5f)) {
 
 
 				if (hit.collider.tag == "Enemy") {

@@ -57,13 +57,13 @@ public class attacking9 : MonoBehaviour {
 	void Update() {
 
 		if (heroattack.enemykilled9 == false) {
-			Vector3 dwn = raycube.transform.TransformDirection (Vector3.forward * 1);
-			Debug.DrawRay (raycube.transform.position + new Vector3 (frontoffSets.x, frontoffSets.y, frontoffSets.z), dwn, Color.red);
+			Vector3 fwd = raycube.transform.TransformDirection (Vector3.forward * 1);
+			Debug.DrawRay (raycube.transform.position + new Vector3 (frontoffSets.x, frontoffSets.y, frontoffSets.z), fwd, Color.red);
 
 
 			// An "Enemy" within 1 unit ahead pauses the chase. Each such frame queues its own
 			// 2-second enemcheck, and the first to finish clears the flag.
-			if (Physics.Raycast (raycube.transform.position + new Vector3 (frontoffSets.x, frontoffSets.y, frontoffSets.z), dwn, out hit, 1)) {
+			if (Physics.Raycast (raycube.transform.position + new Vector3 (frontoffSets.x, frontoffSets.y, frontoffSets.z), fwd, out hit, 1)) {
 
 
 				if (hit.collider.tag == "Enemy") {
