@@ -237,8 +237,7 @@ public class GameDialogs : MonoBehaviour {
 			// finishing scene 5 sets at least 4.
 			if(PlayerPrefs.GetInt("LevelOpen") < (Application.loadedLevel - 1))
 				PlayerPrefs.SetInt("LevelOpen",Application.loadedLevel - 1);
-			int  b = PlayerPrefs.GetInt("LevelOpen");
-			print("LevelOpen..... = "+b);
+			print("LevelOpen..... = "+PlayerPrefs.GetInt("LevelOpen"));
 		}
 		if(Application.loadedLevel == 6 ||Application.loadedLevel == 7 ||Application.loadedLevel == 11 ||Application.loadedLevel == 12 ||Application.loadedLevel == 14 ||Application.loadedLevel == 15)
 		{
@@ -255,8 +254,7 @@ public class GameDialogs : MonoBehaviour {
 			DisableVehControls(false);
 			if(PlayerPrefs.GetInt("LevelOpen") < (Application.loadedLevel - 1))
 				PlayerPrefs.SetInt("LevelOpen",Application.loadedLevel - 1);
-			int  b = PlayerPrefs.GetInt("LevelOpen");
-			print("LevelOpen..... = "+b);
+			print("LevelOpen..... = "+PlayerPrefs.GetInt("LevelOpen"));
 		}
 		
 
@@ -291,10 +289,10 @@ public class GameDialogs : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Always pauses time, audio and the radar whatever a is; a only decides whether the dialog and
-	/// background show and the player stays active.
+	/// Always pauses time, audio and the radar whatever show is; show only decides whether the
+	/// dialog and background show and the player stays active.
 	/// </summary>
-	public void Dia_Paused(bool a)
+	public void Dia_Paused(bool show)
 	{
 		if(Application.loadedLevel == 3 ||Application.loadedLevel == 4 ||Application.loadedLevel == 5 ||Application.loadedLevel == 8 ||Application.loadedLevel == 9 ||Application.loadedLevel == 10  ||Application.loadedLevel == 13 ||Application.loadedLevel == 16 ||Application.loadedLevel == 17)
 		{
@@ -303,10 +301,10 @@ public class GameDialogs : MonoBehaviour {
 			bar.gamepaused					= true;
 			Time.timeScale 					= 0;
 			sniper.transform.GetChild(0).GetComponent<RadarSystem>().enabled = false;
-			paused.SetActive(a);
-			allBG.SetActive(a);
+			paused.SetActive(show);
+			allBG.SetActive(show);
 			// Player is hidden while the dialog shows and shown when it hides.
-			DisableVehControls(!a);
+			DisableVehControls(!show);
 		}
 		if(Application.loadedLevel == 6 ||Application.loadedLevel == 7 ||Application.loadedLevel == 11 ||Application.loadedLevel == 12 ||Application.loadedLevel == 14 ||Application.loadedLevel == 15)
 		{
@@ -317,9 +315,9 @@ public class GameDialogs : MonoBehaviour {
 			sniper.GetComponent<RadarSystem>().enabled = false;
 			GameObject.FindWithTag("ui").transform.GetChild(40).gameObject.SetActive(false);
 			GameObject.FindWithTag("ui").transform.GetChild(41).gameObject.SetActive(false);
-			paused.SetActive(a);
-			allBG.SetActive(a);
-			DisableVehControls(!a);
+			paused.SetActive(show);
+			allBG.SetActive(show);
+			DisableVehControls(!show);
 		}
 		
 		
@@ -368,10 +366,10 @@ public class GameDialogs : MonoBehaviour {
 		
 	}
 	
-	public void DisableVehControls(bool a)
+	public void DisableVehControls(bool active)
 	{
 		
-		Player.SetActive(a);
+		Player.SetActive(active);
 		// Sets barstop to true even when controls are turned back on.
 		playerhealth.barstop = true;
 		
