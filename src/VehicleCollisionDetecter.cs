@@ -13,7 +13,7 @@ public class VehicleCollisionDetecter : MonoBehaviour {
 
 	bool check = true;
 	bool isCollided;
-	int tag;
+	int carNumber;
 	AudioSource audio;
 	public AudioClip deathSound;
 
@@ -94,9 +94,9 @@ public class VehicleCollisionDetecter : MonoBehaviour {
 				col.transform.GetComponentInParent<charterscript2> ().enabled = false;
 				// The tag field of charterscript2 is used as a 1-based car number, so tag 1 maps
 				// to traficCars[0].
-				tag = col.collider.GetComponentInParent<charterscript2> ().tag;
-				print ("trafic car collided" + tag);
-				StartCoroutine ("addCharterScripttoTraficCar", tag);
+				carNumber = col.collider.GetComponentInParent<charterscript2> ().tag;
+				print ("trafic car collided" + carNumber);
+				StartCoroutine ("addCharterScripttoTraficCar", carNumber);
 
 			}
 				else if (col.collider.tag == "Enemy") 
