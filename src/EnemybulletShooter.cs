@@ -6,10 +6,10 @@ using UnityEngine;
 public class EnemybulletShooter : MonoBehaviour {
 	public Transform spawner;
 	public Transform bullet;
-	private float timetofire;
+	private float lastFireTime;
 	// Use this for initialization
 	void Start () {
-		timetofire = Time.time;
+		lastFireTime = Time.time;
 	}
 	
 	// Update is called once per frame
@@ -18,13 +18,13 @@ public class EnemybulletShooter : MonoBehaviour {
 		{
 			// Half-second cooldown: a press at 10.3 after a shot at 10.0 is ignored. Time.time
 			// stops while timeScale is zero.
-			if((timetofire+ 0.5f) < Time.time)
+			if((lastFireTime+ 0.5f) < Time.time)
 			{
 				GameObject go = (GameObject)Instantiate(bullet.gameObject, spawner.transform.position, spawner.transform.rotation);
 				// The velocity follows this object's forward, not the spawner's rotation.
 				go.GetComponent<Rigidbody>().velocity = transform.forward *100;
 				
-				timetofire = Time.time;
+				lastFireTime = Time.time;
 			}
 			
 		}
