@@ -13,7 +13,7 @@ public class GunSelection : MonoBehaviour {
     private bool IscurrentGunLocked ;
     private int Totalscore;
     private int[] gunPoints;
-    private int temp;
+    private int shownGun;
     public GameObject right;
     public GameObject left;
     RaycastHit hit;
@@ -47,8 +47,8 @@ public class GunSelection : MonoBehaviour {
         gunPoints = new int[] { 0 , 2500 };
         IscurrentGunLocked = false;
         Currentindex = 0;
-        // temp is zero here, so gun 0 is always marked unlocked on entry.
-        PlayerPrefs.SetInt("Gun" + temp, 1);
+        // shownGun is zero here, so gun 0 is always marked unlocked on entry.
+        PlayerPrefs.SetInt("Gun" + shownGun, 1);
         }
 
 
@@ -77,8 +77,8 @@ public class GunSelection : MonoBehaviour {
                     Guns[Currentindex].SetActive(false);
                     Currentindex--;
                     Guns[Currentindex].SetActive(true);
-                    // temp tracks the shown gun and drives the lock check and purchases.
-                    temp = Currentindex;
+                    // shownGun follows Currentindex and drives the lock check and purchases.
+                    shownGun = Currentindex;
                     
                 }
                 
@@ -96,7 +96,7 @@ public class GunSelection : MonoBehaviour {
                     Guns[Currentindex].SetActive(true);
                     if (Currentindex > 0)
                     {
-                        temp = Currentindex;
+                        shownGun = Currentindex;
                     }
                     
                 }
@@ -110,8 +110,8 @@ public class GunSelection : MonoBehaviour {
 			}
             if (hit.collider.gameObject == buyButton)
             {
-                CheckLocked(temp);
-                Debug.Log(temp);
+                CheckLocked(shownGun);
+                Debug.Log(shownGun);
             }
             
             if(hit.collider.gameObject == backButton)
@@ -123,7 +123,7 @@ public class GunSelection : MonoBehaviour {
             
         }
         // The lock panel shows while the shown gun is locked.
-        if (PlayerPrefs.GetInt("Gun" + temp) == 1)
+        if (PlayerPrefs.GetInt("Gun" + shownGun) == 1)
         {
             Locked.SetActive(false);
             IscurrentGunLocked = false;
@@ -142,7 +142,7 @@ public class GunSelection : MonoBehaviour {
         {
             Debug.Log("here");
             IscurrentGunLocked = false;
-            PlayerPrefs.SetInt("Gun" + temp, 1);
+            PlayerPrefs.SetInt("Gun" + shownGun, 1);
             
         }
         else { IscurrentGunLocked = true; }
