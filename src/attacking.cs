@@ -60,7 +60,6 @@ public class attacking : MonoBehaviour {
 				
 			}
 			distance =Vector3.Distance (transform.position, hero.transform.position);
-			string tname=transform.gameObject.name.ToString();
 			// Within 15 units the wandering script is turned off and the hero is chased. Below 0.8
 			// units an attack starts once per approach.
 			if (distance <= 15f &&!b_enemychecker){

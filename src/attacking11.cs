@@ -76,7 +76,6 @@ void Update()
 
 
 
-string name=transform.gameObject.name.ToString();
 
 // Within 15 units and not blocked, CharterScript is switched off so patrolling does not fight the
 // chase.

@@ -87,7 +87,6 @@ public class attacking4 : MonoBehaviour {
 
             distance = Vector3.Distance(this.transform.position, hero.transform.position);
 
-            string vinames = this.gameObject.name.ToString();
 
 
             if (distance <= 15.0f && b_enemychecker==false)

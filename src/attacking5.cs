@@ -82,7 +82,6 @@ public class attacking5 : MonoBehaviour {
 			}
 
 			distance = Vector3.Distance (transform.position, hero.transform.position);
-			string name = gameObject.name.ToString ();
 			if (distance <= 15 && b_enemychecker == false) {
 
 

@@ -79,7 +79,6 @@ public class attacking9 : MonoBehaviour {
 			}
 
 			distance = Vector3.Distance (transform.position, hero.transform.position);
-			string name = gameObject.name.ToString ();
 			if (distance <= 15 && b_enemychecker == false) {
 
 
