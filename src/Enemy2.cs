@@ -117,11 +117,9 @@ public  class Enemy2 : MonoBehaviour
 	}
 
 
-	public float CalculateDistance(Vector3 Zombies, Vector3 target)
+	public float CalculateDistance(Vector3 position, Vector3 target)
 	{
-		float dist =  Vector3.Distance(Zombies, target) ;
-
- 		return dist;   
+		return Vector3.Distance(position, target);
 	}
 	
 	public float farDist = 5.0f;
