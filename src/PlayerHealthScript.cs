@@ -37,8 +37,7 @@ public class PlayerHealthScript : MonoBehaviour {
 		if (isFailedGame == true)
 		{
 			
-			Camera cam = Cam;
-			Ray ray = cam.ScreenPointToRay(Input.mousePosition);
+			Ray ray = Cam.ScreenPointToRay(Input.mousePosition);
 			
 			if(Input.GetMouseButtonDown(0) )
 			{
