@@ -155,7 +155,7 @@ public class Hit_Head : AS_BulletHiter
 		{
 			// Headshots deal three times the bullet damage, so Damage 10 applies 30. Force is
 			// along the bullet's flight direction, scaled by HitForce.
-			base.RootObject.GetComponent<Status>().ApplyDamage(bullet.Damage * 3, bullet.transform.forward * (float)bullet.HitForce, 2);
+			base.RootObject.GetComponent<Status>().ApplyDamage(bullet.Damage * 3, bullet.transform.forward * bullet.HitForce, 2);
 		}
 		this.AddAudio(hit.point);
 		base.OnHit(hit, bullet);
