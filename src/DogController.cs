@@ -53,8 +53,8 @@ public class DogController : MonoBehaviour {
                 attackcheck = true;
                 transform.LookAt(player.transform.position);
                 GetComponent<Animation>().CrossFade("jump");
-                // bar.zz.x is zeroed as the jump starts.
-                bar.zz.x = 0;
+                // bar.lifeScale.x is zeroed as the jump starts.
+                bar.lifeScale.x = 0;
                 StartCoroutine("DogAttack");
                 
             }
@@ -98,7 +98,7 @@ public class DogController : MonoBehaviour {
                 transform.LookAt(player.transform.position);
                 GetComponent<Animation>().CrossFade("jump");
                 player.GetComponent<Animation>().CrossFade("death");
-                bar.zz.x = 0;
+                bar.lifeScale.x = 0;
                 // Children 40 and 41 are chosen by position, so reordering the "ui" hierarchy
                 // changes what gets hidden.
                 GameObject.FindWithTag("ui").transform.GetChild(40).gameObject.SetActive(false);
@@ -143,7 +143,7 @@ public class DogController : MonoBehaviour {
                 attackcheck = true;
                 transform.LookAt(player.transform.position);
                 GetComponent<Animation>().CrossFade("jump");
-                bar.zz.x = 0;
+                bar.lifeScale.x = 0;
                 StartCoroutine("DogAttack");
 
             }

@@ -66,9 +66,9 @@ public class DogController1 : MonoBehaviour
 			transform.LookAt(player.transform.position);
 			GetComponent<Animation>().CrossFade ( "jump" );
 			
-			// bar.zz.x is zeroed at the moment of the pounce. bar.barstop waits one second in
+			// bar.lifeScale.x is zeroed at the moment of the pounce. bar.barstop waits one second in
 			// DogAttack so the jump animation plays first.
-			bar.zz.x=0;
+			bar.lifeScale.x=0;
 			StartCoroutine ("DogAttack");
 			
 		}
@@ -117,7 +117,7 @@ if(Application.loadedLevel ==6)
 			// Level 6 also plays the player's death animation.
 			player.GetComponent<Animation>().CrossFade ( "death" );
 			
-			bar.zz.x=0;
+			bar.lifeScale.x=0;
 			// Children 40 and 41 are picked by position under the "ui" object, so reordering that
 			// hierarchy changes what gets hidden.
 			GameObject.FindWithTag ("ui").transform.GetChild (40).gameObject.SetActive (false);
@@ -167,7 +167,7 @@ if(Application.loadedLevel ==6)
 			transform.LookAt(player.transform.position);
 			GetComponent<Animation>().CrossFade ( "jump" );
 			
-			bar.zz.x=0;
+			bar.lifeScale.x=0;
 			StartCoroutine ("DogAttack");
 			
 		}

@@ -2,12 +2,12 @@ using UnityEngine;
 
 /// <summary>
 /// The player's life bar. It starts full, drains while an enemy fires at the player (an enemy has
-/// stopped to fire, charterstop.lifeBarChecker, and its gun still spawns "chunks" shots), shows zz
-/// as its scale and sets barstop when empty; the refill button fills it again.
+/// stopped to fire, charterstop.lifeBarChecker, and its gun still spawns "chunks" shots), shows
+/// lifeScale as its scale and sets barstop when empty; the refill button fills it again.
 /// </summary>
 public class bar : MonoBehaviour {
 
-	public static Vector3 zz;
+	public static Vector3 lifeScale;
 	public static bool barstop;
 	public static bool gamepaused;
 	// Share of the full bar lost per second of enemy fire.
@@ -20,7 +20,7 @@ public class bar : MonoBehaviour {
 
 	void Start () {
 		full = transform.localScale;
-		zz = full;
+		lifeScale = full;
 		barstop = false;
 		shots = GameObject.FindGameObjectsWithTag ("chunks").Length;
 		sinceShot = shotTime;
@@ -30,21 +30,21 @@ public class bar : MonoBehaviour {
 		if (GameDialogs.refillChecker)
 		{
 			GameDialogs.refillChecker = false;
-			zz = full;
+			lifeScale = full;
 			barstop = false;
 		}
 		int now = GameObject.FindGameObjectsWithTag ("chunks").Length;
 		sinceShot = now > shots ? 0 : sinceShot + Time.deltaTime;
 		shots = now;
-		if (charterstop.lifeBarChecker && sinceShot < shotTime && zz.x > 0)
+		if (charterstop.lifeBarChecker && sinceShot < shotTime && lifeScale.x > 0)
 		{
-			zz.x -= full.x * drainSpeed * Time.deltaTime;
+			lifeScale.x -= full.x * drainSpeed * Time.deltaTime;
 		}
-		if (zz.x <= 0)
+		if (lifeScale.x <= 0)
 		{
-			zz.x = 0;
+			lifeScale.x = 0;
 			barstop = true;
 		}
-		transform.localScale = zz;
+		transform.localScale = lifeScale;
 	}
 }

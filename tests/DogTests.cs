@@ -25,12 +25,12 @@ public class DogTests
 		Engine.Step (2);
 		Assert.Equal ("run", dog.GetComponent<Animation> ().current);
 		Assert.True (Vector3.Distance (dog.transform.position, level.Player.transform.position) < 8);
-		Assert.True (bar.zz.x > 0);
+		Assert.True (bar.lifeScale.x > 0);
 
 		Assert.True (Engine.StepUntil (() => dog.GetComponent<Animation> ().current == "jump", 200));
 		Assert.InRange (Vector3.Distance (dog.transform.position, level.Player.transform.position), 3.4f, 3.5f);
 		Engine.Step ();
-		Assert.Equal (0, bar.zz.x);
+		Assert.Equal (0, bar.lifeScale.x);
 		Assert.Equal (0, level.Health.transform.GetChild (0).localScale.x);
 		Assert.True (bar.barstop);
 		SmallScene.NoErrors (true);

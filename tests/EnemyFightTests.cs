@@ -38,9 +38,9 @@ public class EnemyFightTests
 		Assert.NotEqual (stopped.z, enemy.transform.position.z);
 		// With no enemy firing, the life bar drains no more once the last shot is 3 s old.
 		Play.Seconds (2);
-		float life = bar.zz.x;
+		float life = bar.lifeScale.x;
 		Play.Seconds (1);
-		Assert.Equal (life, bar.zz.x);
+		Assert.Equal (life, bar.lifeScale.x);
 		Assert.DoesNotContain (Engine.Log, l => l.StartsWith ("Error: "));
 	}
 
@@ -84,7 +84,7 @@ public class EnemyFightTests
 		Assert.False (bar.barstop);
 
 		Assert.True (Engine.StepUntil (() => bar.barstop, 100));
-		Assert.Equal (0, bar.zz.x);
+		Assert.Equal (0, bar.lifeScale.x);
 	}
 
 	[Fact]

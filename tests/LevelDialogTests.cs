@@ -50,11 +50,11 @@ public class LevelDialogTests
 
 		dialogs.Dia_Failed ();
 		Assert.True (level.Failed.activeSelf);
-		bar.zz = Vector3.zero;
+		bar.lifeScale = Vector3.zero;
 		Time.timeScale = 0;
 		level.Tap ("Button_refill", level.Failed);
 		Assert.Equal (1, Time.timeScale);
-		Assert.Equal (1, bar.zz.x);
+		Assert.Equal (1, bar.lifeScale.x);
 		Assert.False (bar.barstop);
 
 		level.DiaExit.SetActive (true);
