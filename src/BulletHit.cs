@@ -119,15 +119,14 @@ public class BulletHit : MonoBehaviour {
 
     void OnGUI()
     {
-        string scorewe = scoreUp.ToString();
     }
 
-    public void ScoreIncrease(int a)
+    public void ScoreIncrease(int points)
     {
-        scoreUp += a;
+        scoreUp += points;
         scoreCal.text = scoreUp.ToString();
-        // Only a is added to the saved "Score"; scoreUp is this level's running total.
-        PlayerPrefs.SetInt("Score",(a+PlayerPrefs.GetInt("Score")));
+        // Only the points are added to the saved "Score"; scoreUp is this level's running total.
+        PlayerPrefs.SetInt("Score",(points+PlayerPrefs.GetInt("Score")));
     }
 
     bool adsCheck1;
