@@ -14,9 +14,9 @@ public class CamFollowScript : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-        Quaternion rotationMargin = Quaternion.LookRotation(target.transform.position - transform.position);
+        Quaternion targetRotation = Quaternion.LookRotation(target.transform.position - transform.position);
         // Eases toward facing the target instead of snapping.
-        transform.rotation = Quaternion.Slerp(transform.rotation, rotationMargin, Time.deltaTime * 2);
+        transform.rotation = Quaternion.Slerp(transform.rotation, targetRotation, Time.deltaTime * 2);
 	
 	}
 
