@@ -1,8 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// The touch joystick. The game only switches it off when the hero falls; its input is the
-/// device's and is not rebuilt here.
+/// The touch joystick. The game only switches it off when the hero falls.
 /// </summary>
 public class JoystickEvent : MonoBehaviour {
 }
